@@ -1,0 +1,13 @@
+using System;
+
+namespace IXNEBEX
+{
+	public class IXNEBEXDeviceContextException : Exception
+	{
+
+            public IXNEBEXDeviceContextException(string description) : base(description)
+            {
+            }
+
+	}
+}

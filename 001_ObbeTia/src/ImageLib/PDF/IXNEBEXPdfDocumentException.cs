@@ -1,0 +1,12 @@
+using System;
+
+namespace IXNEBEX
+{
+	public class IXNEBEXPdfDocumentException : Exception
+	{
+		public IXNEBEXPdfDocumentException(string description)
+			: base(description)
+		{
+		}
+	}
+}

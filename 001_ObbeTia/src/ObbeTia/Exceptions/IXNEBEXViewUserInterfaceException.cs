@@ -1,0 +1,11 @@
+using System;
+
+namespace IXNEBEX
+{
+    //Exceptions
+    public class IXNEBEXViewUserInterfaceException : Exception
+    {
+        // Pass exception to System.Exception 
+        public IXNEBEXViewUserInterfaceException(string description) : base(description) { }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace IXNEBEX
+{
+    public class IXNEBEXScrollZoomException : Exception
+    {
+        public IXNEBEXScrollZoomException(string description)
+            : base(description)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace IXNEBEX
+{
+    public class IXNEBEXWebRequestException : System.Exception
+    {
+        public IXNEBEXWebRequestException(string description)
+            : base(description) { }
+
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace IXNEBEX {
+	public class IXNEBEXBackgroundException : Exception {
+		public IXNEBEXBackgroundException(string description) : base(description) {
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+namespace IXNEBEX
+{
+	public class THBAIPColorConversionException : Exception
+	{
+		public THBAIPColorConversionException(string description) :
+			base(description)
+		{
+		}
+	};
+}

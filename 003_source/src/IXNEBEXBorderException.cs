@@ -1,0 +1,12 @@
+using System;
+
+namespace IXNEBEX {
+    public class IXNEBEXBorderException : System.Exception {
+public IXNEBEXBorderException(string description) : base(description) {
+}
+
+
+
+
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+namespace IXNEBEX
+{
+    public class IXNEBEXThumbException : System.Exception
+    {
+        public IXNEBEXThumbException(string description)
+            : base(description)
+        {
+        }
+    }
+}

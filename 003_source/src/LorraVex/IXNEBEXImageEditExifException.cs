@@ -1,0 +1,9 @@
+using System;
+namespace IXNEBEX {
+	#region Exceptionklasse IXNEBEXImageEditExifException 
+	public class IXNEBEXImageEditExifException: Exception {
+		public IXNEBEXImageEditExifException(string description): base (description){
+		}
+	}
+	#endregion
+}

@@ -1,0 +1,8 @@
+namespace IXNEBEX;
+
+using System;
+
+public class IXNEBEXPenGeometryStyleException : Exception {
+    public IXNEBEXPenGeometryStyleException(string description) :
+        base(description) {}
+}

@@ -1,0 +1,9 @@
+namespace IXNEBEX {
+
+using System;
+
+public class IXNEBEXButtonListException : System.Exception
+{
+   public IXNEBEXButtonListException(string description):base(description){}
+}
+}

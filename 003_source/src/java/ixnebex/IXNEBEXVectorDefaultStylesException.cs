@@ -1,0 +1,9 @@
+namespace IXNEBEX {
+
+using System;
+
+public class IXNEBEXVectorDefaultStylesException : System.Exception
+   {
+      public IXNEBEXVectorDefaultStylesException(string description):base(description){}
+   }
+}

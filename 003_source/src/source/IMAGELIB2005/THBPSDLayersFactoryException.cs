@@ -1,0 +1,14 @@
+using Microsoft.Win32;
+using System; 
+using System.Drawing.Design;
+								
+namespace IXNEBEX
+{
+  public class THBPSDLayersFactoryException:Exception		
+  {
+    public THBPSDLayersFactoryException(string description):base(description)
+    {
+    }
+  }
+ 
+}

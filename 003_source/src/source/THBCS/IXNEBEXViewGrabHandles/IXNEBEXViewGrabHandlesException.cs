@@ -1,0 +1,13 @@
+namespace IXNEBEX {
+	using System;
+
+	/// <summary>
+	///    IXNEBEXViewFactoryException
+	/// </summary>
+	public class IXNEBEXViewFactoryException : Exception {
+
+		public IXNEBEXViewFactoryException(string description)
+			: base( description ) {   
+		}
+	}
+}

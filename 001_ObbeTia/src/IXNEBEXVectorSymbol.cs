@@ -64,7 +64,7 @@ public class IXNEBEXVectorSymbol:IDisposable
 	{
 		try
 		{
-			hmod_ = CTHBCSUtils.LoadLibrary(strDll_TVECSYM_);
+			hmod_ = new IntPtr(CTHBCSUtils.LoadLibrary(strDll_TVECSYM_));
 			if(hmod_ == IntPtr.Zero)
 				throw new IXNEBEXVectorSymbolException("Dll '" + strDll_TVECSYM_ + "' not found!");
 			

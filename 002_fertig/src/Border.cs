@@ -44,7 +44,7 @@ namespace IXNEBEX.IXNEBEXImage
 		public Border()
 		{
 			// default style is Sunken with black borders
-			style = ixnebexEdge.Sunken;
+			style = ixnebexEdge.ixnebexEdgeSunken;
 			col = Color.Black;
 			width = 0;
 			thin = false;
@@ -85,19 +85,19 @@ namespace IXNEBEX.IXNEBEXImage
 				switch(style)
 				{
 						// make the suitable settings
-					case ixnebexEdge.Bump:
+					case ixnebexEdge.ixnebexEdgeBumb:
 						st = System.Windows.Forms.Border3DStyle.Bump;
 						break;
-					case ixnebexEdge.Etched:
+					case ixnebexEdge.ixnebexEdgeEtched:
 						st = System.Windows.Forms.Border3DStyle.Etched;
 						break;
-					case ixnebexEdge.Raised:
+					case ixnebexEdge.ixnebexEdgeRaised:
 						st = System.Windows.Forms.Border3DStyle.Raised;
 						break;
-					case ixnebexEdge.Sunken:
+					case ixnebexEdge.ixnebexEdgeSunken:
 						st = System.Windows.Forms.Border3DStyle.Sunken;
 						break;
-					case ixnebexEdge.None:
+					case ixnebexEdge.ixnebexEdgeNone:
 						doIt = true;
 						break;
 					default:
@@ -136,7 +136,7 @@ namespace IXNEBEX.IXNEBEXImage
 				{
 					// if style is none, we can draw at least
 					// the right border
-					if((style == ixnebexEdge.None) && forceAtLeastRightBorder)
+					if((style == ixnebexEdge.ixnebexEdgeNone) && forceAtLeastRightBorder)
 					{
 						// create pen
 						Pen p = new Pen(col);
@@ -198,7 +198,7 @@ namespace IXNEBEX.IXNEBEXImage
 		{
 			get
 			{
-				return ((width == 0) && (style == ixnebexEdge.None));
+				return ((width == 0) && (style == ixnebexEdge.ixnebexEdgeNone));
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace IXNEBEX.IXNEBEXImage
 				if(width == 0)
 				{
 					// border is 3d
-					if(style != ixnebexEdge.None)
+					if(style != ixnebexEdge.ixnebexEdgeNone)
 					{
 						if((sides & ixnebexBorderSides.Left) != 0)
 							borderWidth.Left = 2;
@@ -248,7 +248,7 @@ namespace IXNEBEX.IXNEBEXImage
 				// half pixel border
 				if(width == 0)
 				{
-					if(style != ixnebexEdge.None)
+					if(style != ixnebexEdge.ixnebexEdgeNone)
 					{
 						if((sides & ixnebexBorderSides.Left) != 0)
 							borderWidth.Left = 1;
@@ -299,7 +299,7 @@ namespace IXNEBEX.IXNEBEXImage
 		/// Normal win32-border style of pseudoborder
 		/// </summary>
 		[Category("Appearance"),
-		DefaultValue(ixnebexEdge.Sunken),
+		DefaultValue(ixnebexEdge.ixnebexEdgeSunken),
 		Description("returns or sets the style of the border")]
 		public ixnebexEdge Style
 		{

@@ -35,7 +35,7 @@ namespace IXNEBEX.IXNEBEXImage
 			p.Dispose();
 
 			rc.Inflate(-20,-20);
-			if(gradient.Style != ixnebexGradient.Extended)return;
+			if(gradient.Style != ixnebexGradient.ixnebexGradientExtended)return;
 
 			// draw the gradient 
 			for(int row = 0; row < gradient.Rows;row++)
@@ -62,7 +62,7 @@ namespace IXNEBEX.IXNEBEXImage
 			System.Drawing.Point ptClient = this.PointToClient(ptScreen);
 			System.Drawing.Rectangle rc = new System.Drawing.Rectangle(0,0,this.Size.Width, this.Size.Height);
 			rc.Inflate(-20,-20);
-			if(gradient.Style != ixnebexGradient.Extended)return;
+			if(gradient.Style != ixnebexGradient.ixnebexGradientExtended)return;
 			// draw the gradient 
 			for(int row = 0; row < gradient.Rows;row++)
 			{
@@ -109,7 +109,7 @@ namespace IXNEBEX.IXNEBEXImage
 			System.Drawing.Graphics g = this.CreateGraphics();
 			System.Drawing.Rectangle rc = new System.Drawing.Rectangle(0,0,this.Size.Width, this.Size.Height);
 			rc.Inflate(-20,-20);
-			if(gradient.Style != ixnebexGradient.Extended)return;
+			if(gradient.Style != ixnebexGradient.ixnebexGradientExtended)return;
 			// draw the gradient 
 			for(int row = 0; row < gradient.Rows;row++)
 			{

@@ -26,7 +26,7 @@ namespace IXNEBEX.IXNEBEXImage {
 			base.LineCreated();
 			if(lineDigitizer.IsGeometryOk()) {
 				// Raise NewRegion event with current obliview
-				PointF[] pts = lineDigitizer.DetachPoints();
+				System.Collections.ArrayList pts = lineDigitizer.DetachPoints();
 				LineGeometry geom = new LineGeometry(pts);
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(geom));
 				Img.OnNewRegion(e);

@@ -27,7 +27,7 @@ namespace IXNEBEX.IXNEBEXImage {
 			base.LineStringCreated();
 			if(lineStringDigitizer.IsGeometryOk()) {
 				// Raise NewRegion event with current obliview
-				PointF[] pts = lineStringDigitizer.DetachPoints();
+				System.Collections.ArrayList pts = lineStringDigitizer.DetachPoints();
 				LineStringGeometry geom = new LineStringGeometry(pts);
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(geom));
 				Img.OnNewRegion(e);

@@ -26,7 +26,7 @@ namespace IXNEBEX.IXNEBEXImage {
 			base.PolygonCreated();
 			if(polygonDigitizer.IsGeometryOk()) {
 				// Raise NewRegion event with current obliview
-				PointF[] pts = polygonDigitizer.DetachPoints();
+				System.Collections.ArrayList pts = polygonDigitizer.DetachPoints();
 				PolygonGeometry geom = new PolygonGeometry(pts);
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(geom));
 				Img.OnNewRegion(e);

@@ -27,7 +27,7 @@ namespace IXNEBEX.IXNEBEXImage {
 			base.TextCreated();
 			if(textDigitizer.IsGeometryOk()) {
 				// Raise NewRegion event with current obliview
-				PointF[] pts = textDigitizer.DetachPoints();
+				System.Collections.ArrayList pts = textDigitizer.DetachPoints();
 				TextGeometry geom = new TextGeometry(pts);
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(geom));
 				Img.OnNewRegion(e);

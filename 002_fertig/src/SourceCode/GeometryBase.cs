@@ -94,7 +94,7 @@ namespace IXNEBEX.Geometry
 		}
 		public static CRectd RectangleFromString(string data)
 		{
-			data.Replace('|', ' ');
+			data = data.Replace('|', ' ');
 			string [] arr = data.Split(';');
 			if (arr.Length != 4) {
 				throw new IXNEBEXGeometryException("RectangleGeometry requires left, top, right, bottom coordinate values");
@@ -178,11 +178,11 @@ namespace IXNEBEX.Geometry
 									   points = value;
 									}
 		}
-		public override IXNEBEX.DrawingUtilities.CPointd[] ToPoints() 
+		public override IXNEBEX.CPointd[] ToPoints() 
 		{
 			CPointd[] arr = new CPointd[points.Count];
 			for (int i=0; i<points.Count; i++) {
-				arr[i] = new CPointd(((PointGeometry)points[i]).ToPoint());
+				arr[i] = ((PointGeometry)points[i]).ToPointd();
 			}
 			return arr;
 		}

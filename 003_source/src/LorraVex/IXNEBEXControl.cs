@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.ComponentModel.Design;
 
 using IXNEBEX;
-using IXNEBEXImageLib;
 
 
 namespace IXNEBEX

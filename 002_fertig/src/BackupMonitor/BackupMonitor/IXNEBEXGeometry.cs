@@ -793,7 +793,7 @@ namespace IXNEBEX.Geometry
         public override CPointd[] ToPoints() {
             CPointd[] pts = new CPointd[points.Count];
             for (int i = 0; i < points.Count; i++) {
-                pts[i] = new CPointd(((PointGeometry)points[i]).ToPoint());
+                pts[i] = ((PointGeometry)points[i]).ToPointd();
             }
             return pts;
         }

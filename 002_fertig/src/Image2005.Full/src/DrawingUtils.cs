@@ -339,23 +339,23 @@ namespace IXNEBEX.DrawingUtilities
 			bu = GrapicsUnitBaseUnit.None;
 			switch(gu.Value)
 			{
-				case ixnebexGraphicsUnitEnum.Centimeter:
+				case ixnebexGraphicsUnitEnum.Display:
 					dFactor = 19.200000000000003;
 					bu = GrapicsUnitBaseUnit.Inch;
 					break;
-				case ixnebexGraphicsUnitEnum.Inch:
+				case ixnebexGraphicsUnitEnum.Point:
 					dFactor = 20.0;
 					bu = GrapicsUnitBaseUnit.Inch;
 					break;
-				case ixnebexGraphicsUnitEnum.Millimeter:
+				case ixnebexGraphicsUnitEnum.Document:
 					dFactor = 4.800000000000001;
 					bu = GrapicsUnitBaseUnit.Inch;
 					break;
-				case ixnebexGraphicsUnitEnum.Twips:
+				case ixnebexGraphicsUnitEnum.Inch:
 					dFactor = (double)TWIPS_PER_INCH;
 					bu = GrapicsUnitBaseUnit.Inch;
 					break;
-				case ixnebexGraphicsUnitEnum.Himetric:
+				case ixnebexGraphicsUnitEnum.Millimeter:
 					dFactor = 100.0;
 					bu = GrapicsUnitBaseUnit.Himetric;
 					break;
@@ -363,28 +363,28 @@ namespace IXNEBEX.DrawingUtilities
 					dFactor = 1.0;
 					bu = GrapicsUnitBaseUnit.Pixel;
 					break;
-				case ixnebexGraphicsUnitEnum.WorldUnits:
+				case ixnebexGraphicsUnitEnum.World:
 					dFactor = 1.0;
 					bu = GrapicsUnitBaseUnit.None;
 					bRet = false;
 					break;
-				case ixnebexGraphicsUnitEnum.Foot:
+				case ixnebexGraphicsUnitEnum.PrinterDisplay:
 					dFactor = 14.4;
 					bu = GrapicsUnitBaseUnit.Inch;
 					break;
-				case ixnebexGraphicsUnitEnum.Meter:
+				case ixnebexGraphicsUnitEnum.HundredthsOfAMillimeter:
 					dFactor = 1.0;
 					bu = GrapicsUnitBaseUnit.Himetric;
 					break;
-				case ixnebexGraphicsUnitEnum.Decimeter:
+				case ixnebexGraphicsUnitEnum.TenthsOfAMillimeter:
 					dFactor = 10.0;
 					bu = GrapicsUnitBaseUnit.Himetric;
 					break;
-				case ixnebexGraphicsUnitEnum.YardPage:
+				case ixnebexGraphicsUnitEnum.ThousandthsOfAnInch:
 					dFactor = 1.44;
 					bu = GrapicsUnitBaseUnit.Inch;
 					break;
-				case ixnebexGraphicsUnitEnum.Display:
+				case ixnebexGraphicsUnitEnum.Twips:
 					dFactor = 1.0;
 					bu = GrapicsUnitBaseUnit.Inch;
 					break;

@@ -55,7 +55,7 @@ namespace IXNEBEX.IXNEBEXImage
 		/// </summary>
 		[Category("Appearance")]
 		[Description("returns or sets the gradient style")]
-		[DefaultValue(ixnebexGradient.None)]
+		[DefaultValue(ixnebexGradient.ixnebexGradientNone)]
 		public ixnebexGradient Style
 		{
 			get
@@ -339,7 +339,7 @@ namespace IXNEBEX.IXNEBEXImage
 
 		public bool ShouldSerializeColumns()
 		{
-		    return (style == ixnebexGradient.Extended);
+		    return (style == ixnebexGradient.ixnebexGradientExtended);
 		}
 
 
@@ -364,7 +364,7 @@ namespace IXNEBEX.IXNEBEXImage
 
 		public bool ShouldSerializeRows()
 		{
-		    return (style == ixnebexGradient.Extended);
+		    return (style == ixnebexGradient.ixnebexGradientExtended);
 		}
 		public PointColCollection UserPoints
 		{
@@ -380,7 +380,7 @@ namespace IXNEBEX.IXNEBEXImage
 
 		public bool ShouldSerializeUserPoints()
 		{
-		    return (style == ixnebexGradient.Extended);
+		    return (style == ixnebexGradient.ixnebexGradientExtended);
 		}
 
 		int GetCoordIndex(int x, int y)
@@ -403,15 +403,15 @@ namespace IXNEBEX.IXNEBEXImage
 
 		public void DrawGradientToDc(Graphics dc, CRect rc)
 		{
-		    if(style == ixnebexGradient.None)
+		    if(style == ixnebexGradient.ixnebexGradientNone)
 		    {
 				return;
 		    }
-		    if(style == ixnebexGradient.Simple)
+		    if(style == ixnebexGradient.ixnebexGradientSimple)
 		    {
 				DrawSimple(dc, rc);
 		    }
-		    else if(style == ixnebexGradient.Extended)
+		    else if(style == ixnebexGradient.ixnebexGradientExtended)
 		    {
 				DrawExtended(dc, rc);
 		    }

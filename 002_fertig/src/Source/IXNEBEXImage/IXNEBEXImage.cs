@@ -41,7 +41,7 @@ namespace IXNEBEX.IXNEBEXImage
 		{
 			int borderWidth;
 			if (img.Border.Width == 0) {
-				if (img.Border.Style == BorderStyle.None) {
+				if (img.Border.Style == ixnebexEdge.ixnebexEdgeNone) {
 					borderWidth = 0;
 				} else {
 					borderWidth = 2;

@@ -180,7 +180,10 @@ namespace IXNEBEX
         thbgmVertical,
         thbgmNone = 100,
         thbgmForwardDiagonal = 2,
-        thbgmBackwardDiagonal = 3
+        thbgmBackwardDiagonal = 3,
+        thbgmBarrelHorizontal = 4,
+        thbgm2WayVertical = 5,
+        thbgm2WayHorizontalCenter = 6
     }
 
     public enum ixnebexFillStyle : int
@@ -241,6 +244,8 @@ namespace IXNEBEX
 
         ixnebexFS_None = 100,
         ixnebexFS_SOLID = 101,
+        ixnebexFS_LinearGradient = 102,
+        ixnebexFS_Alpha = 103,
 
         ixnebexFS_ForwardDiagonal = ixnebexFS_FDIAGONAL,
         ixnebexFS_BackwardDiagonal = ixnebexFS_BDIAGONAL,
@@ -251,6 +256,7 @@ namespace IXNEBEX
     {
         ixnebexFM_TRANSPARENT = 1,
         ixnebexFM_OPAQUE,
+        ixnebexFM_TRANSLUCENT,
     }
 
     public enum ixnebexPenStyle : int
@@ -406,7 +412,8 @@ namespace IXNEBEX
         ixnebexPosRU,
         ixnebexPosRC,
         ixnebexPosRD,
-        ixnebexPosNone
+        ixnebexPosNone,
+        Fit
     }
 
     public enum ixnebexPositionTextToPic

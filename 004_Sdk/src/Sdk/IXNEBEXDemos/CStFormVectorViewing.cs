@@ -37,10 +37,10 @@ namespace FenneRo
 				vec.License = IXNEBEXUtils.THBIMAGELICENSE;
 				Utils.ApplyGlobalSettingsToIXNEBEXView(ixnebexView1, vs_);
 				//Drawing provider GDI+
-				ixnebexView1.DrawingProvider = ixnebexDrawingProvider.ixnebexDPGDIPlus;
+				ixnebexView1.DrawingProvider = ixnebexDrawingProvider.thbdpGDIPlus;
 				//Enable scrolling, set scrolling to center;
 				ixnebexView1.Scroll.Enabled = true;
-				ixnebexView1.Scroll.ViewAreaPosition = ixnebexPosition.ixnebexPosCenter;
+				ixnebexView1.Scroll.ViewAreaPosition = ixnebexPosition.ixnebexPosCC;
 				//Enable preview
 				ixnebexView1.PreviewScrollWindow.Enabled = true;
 				//Enable default popup menue
@@ -49,38 +49,38 @@ namespace FenneRo
 				ixnebexView1.Selected.HitToleranceInScreenPixels = 20;
 				//Definition of the identifiers "CommandsStyle"
 				ixnebexView1.Styles.CommandsStyle = vf.CreateIXNEBEXGeometryStyle("Commands",
-					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPenSolid, 2, Utils.RGB(0,0,255), 0),
+					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPS_SOLID, 2, Utils.RGB(0,0,255), 0),
 					vf.CreateIXNEBEXBrushGeometryStyle(Utils.RGB(0,0,0)),
 					vf.CreateIXNEBEXFontGeometryStyle1(10, "Arial"));
 				//Definition of the identifiers "SelectionStyle"
-				ixnebexView1.Styles.SelectionStyle = vf.CreateIXNEBEXGeometryStyle("Selection", vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPenSolid, 4, Utils.RGB(255, 102, 51),0),
-					vf.CreateIXNEBEXBrushGeometryStyle1(ixnebexFillStyle.ixnebexFillLinearGradient, Utils.RGB(255, 102, 51),ixnebexGradientMode.ixnebexGradient2WayVertical, 0),
+				ixnebexView1.Styles.SelectionStyle = vf.CreateIXNEBEXGeometryStyle("Selection", vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPS_SOLID, 4, Utils.RGB(255, 102, 51),0),
+					vf.CreateIXNEBEXBrushGeometryStyle1(ixnebexFillStyle.ixnebexFS_LinearGradient, Utils.RGB(255, 102, 51),ixnebexGradientMode.thbgm2WayVertical, 0),
 					vf.CreateIXNEBEXFontGeometryStyle1(10, "Arial"));
-				ixnebexView1.Styles.SelectionStyle.BackgroundFillMode = ixnebexFillBkMode.ixnebexFillBkModeTranslucent;
+				ixnebexView1.Styles.SelectionStyle.BackgroundFillMode = ixnebexFillBkMode.ixnebexFM_TRANSLUCENT;
 				ixnebexView1.Styles.SelectionStyle.Opacity = 50;
 
 				//Definition of the identifiers "LabelStyle"
 				styLabel = vf.CreateIXNEBEXGeometryStyle("Label",
-					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPenSolid,8,Utils.RGB(00,00,220),0),
+					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPS_SOLID,8,Utils.RGB(00,00,220),0),
 					vf.CreateIXNEBEXBrushGeometryStyle(Utils.RGB(255,255,255)),
 					vf.CreateIXNEBEXFontGeometryStyle1(15, "Arial")
 					);
 				//Definition of the identifiers "HighlightLabelStyle"
 				styHighlightLabel = vf.CreateIXNEBEXGeometryStyle("HighLabel",
-					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPenSolid,1,Utils.RGB(00,00,255),0),
+					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPS_SOLID,1,Utils.RGB(00,00,255),0),
 					vf.CreateIXNEBEXBrushGeometryStyle(Utils.RGB(255,255,255)),
 					vf.CreateIXNEBEXFontGeometryStyle1(15, "Arial")
 					);
 				//Definition of the identifiers "StateStyle"
 				styState = vf.CreateIXNEBEXGeometryStyle1("State",
-					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPenSolid,2,Utils.RGB(184,138,00),0),
-					vf.CreateIXNEBEXBrushGeometryStyle1(ixnebexFillStyle.ixnebexFillAlpha,Utils.RGBA(205,204,51,128),ixnebexGradientMode.ixnebexGradient2WayHorizontalCenter,0));
+					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPS_SOLID,2,Utils.RGB(184,138,00),0),
+					vf.CreateIXNEBEXBrushGeometryStyle1(ixnebexFillStyle.ixnebexFS_Alpha,Utils.RGBA(205,204,51,128),ixnebexGradientMode.thbgm2WayHorizontalCenter,0));
 				styState.BackgroundColor     =  Utils.RGBA(255,255,255,128);
 				styState.Opacity             = 50;
 
 				//Definition of the identifiers "StateHighlightStyle"
 				styHighlightState = vf.CreateIXNEBEXGeometryStyle2("HighState",
-					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPenSolid,10,Utils.RGB(184,138,00),0));
+					vf.CreateIXNEBEXPenGeometryStyle(ixnebexPenStyle.ixnebexPS_SOLID,10,Utils.RGB(184,138,00),0));
 	
 				//load bitmap
 				IXNEBEXImageEdit im = new IXNEBEXImageEdit();
@@ -242,7 +242,7 @@ namespace FenneRo
 		private void AddOneStateLabel(IXNEBEXLayer layer, string text, string coord)
 		{
 			IXNEBEXCoords3D coords = uf.CreateIXNEBEXCoords3D(coord);
-			IXNEBEXGeometry geometry = vf.CreateIXNEBEXTextGeometry3(coords, text, ixnebexPosition.ixnebexPosCenter, 0, styLabel, regionNextId, "");
+			IXNEBEXGeometry geometry = vf.CreateIXNEBEXTextGeometry3(coords, text, ixnebexPosition.ixnebexPosCC, 0, styLabel, regionNextId, "");
 			IXNEBEXRegion region = vf.CreateIXNEBEXRegionGeometry1(geometry, styHighlightLabel);
 			regionNextId++;
 			region.StringData = text;

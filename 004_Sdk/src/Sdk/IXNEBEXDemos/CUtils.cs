@@ -20,17 +20,17 @@ namespace FenneRo
 		{
 			Assembly executingAssembly;
 			executingAssembly = Assembly.GetExecutingAssembly();
-			return Path.GetDirectoryName(executingAssembly.Location) + @"\";
+			return Path.GetDirectoryName(executingAssembly.Location) + Path.DirectorySeparatorChar;
 		}
 
 		public static string GetPictureDir()
 		{
 			string appDir = Utils.GetApplicationDir();
-			string picDir = appDir + @"..\..\Demos\Pics\";
+			string picDir = Path.Combine(appDir, "..", "..", "Demos", "Pics") + Path.DirectorySeparatorChar;
 			if (Directory.Exists(picDir))
 				return picDir;
 			else
-				return appDir + @"..\..\..\Pics\";
+				return Path.Combine(appDir, "..", "..", "..", "Pics") + Path.DirectorySeparatorChar;
 		}
 
 		//***********************************************************************
@@ -144,10 +144,10 @@ namespace FenneRo
 					try
 					{
 						ieImage.DrawPicAligned(hdc.ToInt32(),
-							ixnebexGraphicsUnit.ixnebexGraphicsUnitPixel,
+							ixnebexGraphicsUnit.thbguPixel,
 							rc.Left, rc.Top, rc.Right, rc.Bottom,
 							true, // ignore panning
-							ixnebexPosition.ixnebexPosCenter, ixnebexStretch.ixnebexStretchAspect);
+							ixnebexPosition.ixnebexPosCC, ixnebexStretch.ixnebexStretchBoth);
 					}
 					finally
 					{
@@ -178,7 +178,7 @@ namespace FenneRo
 
 			// Easy skin
 			IXNEBEXImageList easyImages = uf.CreateIXNEBEXImageList(16, 16);
-			easyImages.LoadFromFile(GetPictureDir() + "EasyFrameSkin.png", ixnebexImgFormat.ixnebexPNG);
+			easyImages.LoadFromFile(GetPictureDir() + "EasyFrameSkin.png", ixnebexImgFormat.thbifPNG);
 			// load the bar sizes
 			easyImages.LoadCustomSizeMapFromFile(GetPictureDir() + "EasyFrameSkinMap.txt");
 			view.UserInterface.SkinImageList = easyImages;
@@ -189,14 +189,14 @@ namespace FenneRo
 			view.UserInterface.Recreate();
 
 			if (vs.UseDirectX)
-				view.HardwareProvider = ixnebexHardwareProvider.ixnebexHPDirect3D7;
+				view.HardwareProvider = ixnebexHardwareProvider.thbhpDirectX90c;
 			else
-				view.HardwareProvider = ixnebexHardwareProvider.ixnebexHPNoDirect;
+				view.HardwareProvider = ixnebexHardwareProvider.thbhpNone;
 
 			if (vs.UseGdiPlus)
-				view.DrawingProvider = ixnebexDrawingProvider.ixnebexDPGDIPlus;
+				view.DrawingProvider = ixnebexDrawingProvider.thbdpGDIPlus;
 			else
-				view.DrawingProvider = ixnebexDrawingProvider.ixnebexDPGDI32;
+				view.DrawingProvider = ixnebexDrawingProvider.thbdpGDI;
 		}
 
 	}

@@ -43,12 +43,12 @@ namespace FenneRo
 			try
 			{
 				vs_ = vs;
-				ixnebexView1.License = Utils.LICENSE;
+				ixnebexView1.License = IXNEBEXUtils.THBIMAGELICENSE;
 				Utils.ApplyGlobalSettingsToIXNEBEXView(ixnebexView1, vs_);
 
-				ixnebexView1.DrawingProvider = IXNEBEX.ixnebexDrawingProvider.DrawingProviderGDIPlus;
+				ixnebexView1.DrawingProvider = IXNEBEX.ixnebexDrawingProvider.thbdpGDIPlus;
 
-				ixnebexView1.Scroll.ViewAreaPosition = IXNEBEX.ixnebexPosition.pLowerRight;
+				ixnebexView1.Scroll.ViewAreaPosition = IXNEBEX.ixnebexPosition.ixnebexPosRD;
 				ixnebexView1.Scroll.Enabled = true;
 				ixnebexView1.PreviewScrollWindow.Enabled = true;
 				ixnebexView1.PopupMenu.Enabled = true;
@@ -57,28 +57,28 @@ namespace FenneRo
 
 				ixnebexView1.Styles.CommandsStyle = vf.CreateIXNEBEXGeometryStyle
 					("Commands", 
-					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 2, Utils.RGB(255, 204, 51), 0),
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(255, 204, 51), IXNEBEX.ixnebexGradientMode.gdkHorizontal, 0),
+					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 2, Utils.RGB(255, 204, 51), 0),
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(255, 204, 51), IXNEBEX.ixnebexGradientMode.thbgmHorizontal, 0),
 					vf.CreateIXNEBEXFontGeometryStyle1(10, "Arial"));
 				ixnebexView1.Styles.CommandsStyle.BackgroundColor = Utils.RGB(255,255,255);
 				ixnebexView1.Styles.SnapStyle = vf.CreateIXNEBEXGeometryStyle
 					("Snap", 
-					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 1, Utils.RGB(255, 51, 0), 0),
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(255, 51, 0), IXNEBEX.ixnebexGradientMode.gdkHorizontal, 0),
+					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 1, Utils.RGB(255, 51, 0), 0),
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(255, 51, 0), IXNEBEX.ixnebexGradientMode.thbgmHorizontal, 0),
 					vf.CreateIXNEBEXFontGeometryStyle1(10, "Arial"));
 				ixnebexView1.Styles.SnapStyle.BackgroundColor = Utils.RGB(255,255,255);
 				ixnebexView1.Styles.SnapStyle.Opacity = 40;
 				ixnebexView1.Styles.SelectionStyle = vf.CreateIXNEBEXGeometryStyle
 					("Selection", 
-					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 2, Utils.RGB(255, 179, 0), 0),
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(255, 179, 0), IXNEBEX.ixnebexGradientMode.gdkHorizontal, 0),
+					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 2, Utils.RGB(255, 179, 0), 0),
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(255, 179, 0), IXNEBEX.ixnebexGradientMode.thbgmHorizontal, 0),
 					vf.CreateIXNEBEXFontGeometryStyle1(10, "Arial"));
 				ixnebexView1.Styles.SelectionStyle.BackgroundColor = Utils.RGB(255,255,255);
 				ixnebexView1.Styles.SelectionStyle.Opacity = 40;
 				ixnebexView1.Styles.HighlightStyle = vf.CreateIXNEBEXGeometryStyle
 					("Highlight", 
-					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 10, Utils.RGB(204, 255, 0), 0),
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(204, 255, 0), IXNEBEX.ixnebexGradientMode.gdkHorizontal, 0),
+					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 10, Utils.RGB(204, 255, 0), 0),
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(204, 255, 0), IXNEBEX.ixnebexGradientMode.thbgmHorizontal, 0),
 					vf.CreateIXNEBEXFontGeometryStyle1(10, "Arial"));
 				ixnebexView1.Styles.HighlightStyle.BackgroundColor = Utils.RGB(255,255,255);
 				ixnebexView1.Styles.HighlightStyle.Opacity = 40;
@@ -87,41 +87,41 @@ namespace FenneRo
 				ui.ScrollBars = true;
 				ui.PreviewScrollButton = true;
 				ui.ProgressBar = true;
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbZoomIn, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbZoomOut, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbZoomToFit, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbZoomActualSize, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbUndo, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbRedo, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbFlipY, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbMirrorX, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbFlipYMirrorX, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbZoomFactor, IXNEBEX.ixnebexControlAlign.caRight);
-				ui.AddButton(IXNEBEX.ixnebexViewButton.vbRotationFactor, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbZoomIn, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbZoomOut, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbZoomFit, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbZoom100, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbUndo, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbRedo, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbFlipY, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbMirrorX, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbFlipYMirrorX, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbZoomFactor, IXNEBEX.ixnebexControlAlign.caRight);
+				ui.AddButton(IXNEBEX.ixnebexViewButton.thbvbRotationFactor, IXNEBEX.ixnebexControlAlign.caRight);
 				ui.Recreate();
 
 				styPoint_ = vf.CreateIXNEBEXGeometryStyle1("Point", 
-					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 10, Utils.RGB(128, 0, 0), 0), 
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(80, 0, 0), IXNEBEX.ixnebexGradientMode.gdkBarrelHorizontal, 0));
+					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 10, Utils.RGB(128, 0, 0), 0), 
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(80, 0, 0), IXNEBEX.ixnebexGradientMode.thbgmBarrelHorizontal, 0));
 				styPoint_.BackgroundColor = Utils.RGB(255,255,255);
 
-				styShape_ = vf.CreateIXNEBEXGeometryStyle2("Shape", vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 2, Utils.RGB(224, 224, 0), 0));
+				styShape_ = vf.CreateIXNEBEXGeometryStyle2("Shape", vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 2, Utils.RGB(224, 224, 0), 0));
 				styShape_.BackgroundColor = Utils.RGB(255,255,255);
 
 				styText_ = vf.CreateIXNEBEXGeometryStyle("Text", 
-					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 2, Utils.RGB(0, 0, 0), 0), 
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(255, 255, 128), IXNEBEX.ixnebexGradientMode.gdkNone, 0), 
+					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 2, Utils.RGB(0, 0, 0), 0), 
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(255, 255, 128), IXNEBEX.ixnebexGradientMode.thbgmNone, 0), 
 					vf.CreateIXNEBEXFontGeometryStyle1(20, "Arial"));
 
-				styFilled_ = vf.CreateIXNEBEXGeometryStyle("Fill", vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 2, Utils.RGB(102, 102, 0), 0),
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(102, 102, 0), IXNEBEX.ixnebexGradientMode.gdkBarrelHorizontal, 0), 
+				styFilled_ = vf.CreateIXNEBEXGeometryStyle("Fill", vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 2, Utils.RGB(102, 102, 0), 0),
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(102, 102, 0), IXNEBEX.ixnebexGradientMode.thbgmBarrelHorizontal, 0), 
 					vf.CreateIXNEBEXFontGeometryStyle1(10, "Arial"));
-				styFilled_.BackgroundFillMode = IXNEBEX.ixnebexFillBkMode.fsbFilled;
+				styFilled_.BackgroundFillMode = IXNEBEX.ixnebexFillBkMode.ixnebexFM_OPAQUE;
 				styFilled_.BackgroundColor = Utils.RGB(0, 0, 0);
 
-				styFilledTransparent_ = vf.CreateIXNEBEXGeometryStyle1("Transparent", vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 2, Utils.RGB(102, 102, 0), 0),
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(102, 102, 0), IXNEBEX.ixnebexGradientMode.gdkVertical, 0));
-				styFilledTransparent_.BackgroundFillMode = IXNEBEX.ixnebexFillBkMode.fsbTransparent;
+				styFilledTransparent_ = vf.CreateIXNEBEXGeometryStyle1("Transparent", vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 2, Utils.RGB(102, 102, 0), 0),
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(102, 102, 0), IXNEBEX.ixnebexGradientMode.thbgmVertical, 0));
+				styFilledTransparent_.BackgroundFillMode = IXNEBEX.ixnebexFillBkMode.ixnebexFM_TRANSPARENT;
 				styFilledTransparent_.BackgroundColor = Utils.RGB(0, 0, 0);
 
 				IXNEBEX.IXNEBEXUtilsFactory uf = new IXNEBEX.IXNEBEXUtilsFactory();
@@ -135,19 +135,19 @@ namespace FenneRo
 				picYellow.StretchPic = IXNEBEX.ixnebexStretch.ixnebexSF;
 				
 				styPointSymbol_ = vf.CreateIXNEBEXGeometryStyle1("PointSymbol", 
-					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 30, Utils.RGB(128, 0, 0), 0), 
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(80, 0, 0), IXNEBEX.ixnebexGradientMode.gdkBarrelHorizontal, 0));
+					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 30, Utils.RGB(128, 0, 0), 0), 
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(80, 0, 0), IXNEBEX.ixnebexGradientMode.thbgmBarrelHorizontal, 0));
 				styPointSymbol_.BackgroundColor = Utils.RGB(255,255,255);
 				styPointSymbol_.Pen.Symbol = picRed;
 
 				styPointSymbolHighlighted_ = vf.CreateIXNEBEXGeometryStyle1("PointSymbolHighlight", 
-					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.psSolid, 30, Utils.RGB(128, 0, 0), 0), 
-					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.fsSolid, Utils.RGB(80, 0, 0), IXNEBEX.ixnebexGradientMode.gdkBarrelHorizontal, 0));
+					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 30, Utils.RGB(128, 0, 0), 0), 
+					vf.CreateIXNEBEXBrushGeometryStyle1(IXNEBEX.ixnebexFillStyle.ixnebexFS_SOLID, Utils.RGB(80, 0, 0), IXNEBEX.ixnebexGradientMode.thbgmBarrelHorizontal, 0));
 				styPointSymbolHighlighted_.BackgroundColor = Utils.RGB(255,255,255);
 				styPointSymbolHighlighted_.Pen.Symbol = picYellow;
 
 				vec_ = new IXNEBEX.IXNEBEXVector();
-				vec_.License = Utils.LICENSE;
+				vec_.License = IXNEBEXUtils.THBIMAGELICENSE;
 				IXNEBEX.IXNEBEXViewLayer layer = vec_.InterfaceITHBViewLayer;
 				layer.Name = "Vector";
 				
@@ -471,9 +471,9 @@ namespace FenneRo
 
 				// add geometry
 				IXNEBEX.IXNEBEXGeometryStyle s;
-				if (geometry.GeometryType == IXNEBEX.ixnebexGeometryType.ixnebexPoint)
+				if (geometry.GeometryType == IXNEBEX.ixnebexGeometryType.ixnebexGTPoint)
 					s = styPoint_;
-				else if (geometry.GeometryType == IXNEBEX.ixnebexGeometryType.ixnebexText)
+				else if (geometry.GeometryType == IXNEBEX.ixnebexGeometryType.ixnebexGTText)
 					s = styText_;
 				else
 				{

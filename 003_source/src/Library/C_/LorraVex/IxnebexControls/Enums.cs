@@ -238,6 +238,13 @@ namespace IXNEBEX
 		thbvbMoveGeometry = 16,
 		thbvbEditGeometry = 17,
 		thbvbRotateGeometry = 18,
+		thbvbUndo = 19,
+		thbvbRedo = 20,
+		thbvbFlipY = 21,
+		thbvbMirrorX = 22,
+		thbvbFlipYMirrorX = 23,
+		thbvbZoomFactor = 24,
+		thbvbRotationFactor = 25,
 	}
 
 	// IxnebexViewMenu: context menu entries

@@ -1,0 +1,11 @@
+using System;
+
+namespace IXNEBEX
+{
+	public class IXNEBEXVectorSymbolException : System.Exception
+	{
+		public IXNEBEXVectorSymbolException(string description) : base(description)
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace IXNEBEX.DrawingUtilities
+{
+    /// <summary>
+    /// Win32-Fensterstile (CreateParams.Style)
+    /// </summary>
+    internal enum WindowStyles : uint
+    {
+        WS_POPUP = 0x80000000
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+namespace IXNEBEX
+{
+	public class IXNEBEXImageEditDX90Exception : Exception
+	{
+		public IXNEBEXImageEditDX90Exception(string description) :
+			base(description)
+		{
+		}
+	};
+}

@@ -1,0 +1,11 @@
+using System;
+namespace IXNEBEX
+{
+	public class IXNEBEXImageEditICCException : Exception
+	{
+		public IXNEBEXImageEditICCException(string description) :
+			base(description)
+		{
+		}
+	};
+}

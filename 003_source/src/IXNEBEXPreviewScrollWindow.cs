@@ -1,0 +1,229 @@
+namespace IXNEBEX
+{
+	using System;
+	using System.ComponentModel;
+
+	public class IXNEBEXPreviewScrollWindowException : System.Exception
+	{
+		public IXNEBEXPreviewScrollWindowException(string description) : base(description)
+		{}
+	}
+
+	/// <summary>
+	/// preview window of IXNEBEXView to scroll the visible area
+	/// </summary>
+	public class IXNEBEXPreviewScrollWindow : IDisposable 
+	{
+		private static string strDll_TVIEWPSW_ = "TVieAP50.dll";	
+		private static int hmod_ = 0;
+		private IntPtr obj = IntPtr.Zero;
+
+		[System.Runtime.InteropServices.DllImport("TDllAP10", EntryPoint="TDLLUTILS_InvokeFunc", CharSet=System.Runtime.InteropServices.CharSet.Ansi)]
+		public static extern int FreeCTHBPreviewScrollWindow(int fp, IntPtr obj);
+
+		[System.Runtime.InteropServices.DllImport("TDllAP10", EntryPoint="TDLLUTILS_InvokeFunc", CharSet=System.Runtime.InteropServices.CharSet.Ansi)]
+		public static extern int GetError(int fp, IntPtr obj, byte[] lpszError);
+
+		[System.Runtime.InteropServices.DllImport("TDllAP10", EntryPoint="TDLLUTILS_InvokeFunc", CharSet=System.Runtime.InteropServices.CharSet.Ansi)]
+		private static extern int SetEnabled(int fp, IntPtr obj, bool newVal);
+
+		[System.Runtime.InteropServices.DllImport("TDllAP10", EntryPoint="TDLLUTILS_InvokeFunc", CharSet=System.Runtime.InteropServices.CharSet.Ansi)]
+		private static extern int GetEnabled(int fp, IntPtr obj, out bool pRetVal);
+
+		#region Initialized Dll
+		private static int fpFreeCTHBPreviewScrollWindow = 0;
+		private static int fpGetError = 0;
+		private static int fpSetEnabled = 0;
+		private static int fpGetEnabled = 0;
+		private static bool bIsDllInitialized_ = false;
+
+		private static void VerifyDllInitialized()
+		{
+			if(!IsDllInitialized)
+			{
+				throw new Exception("Dll not successfully loaded!");
+			}
+		}
+		private static bool IsDllInitialized
+		{
+			get
+			{
+				return bIsDllInitialized_;
+			}
+		}
+		private bool IsObjectCreated
+		{
+			get
+			{
+				return(obj != IntPtr.Zero);
+			}
+		}
+		private bool IsStatusOk
+		{
+			get
+			{
+				return IsDllInitialized && IsObjectCreated;
+			}
+		}
+		
+
+		private static string staticerror = "";
+
+		private static int GetProc(string entrypoint)
+		{
+			int fp = CTHBCSUtils.GetProcAddress(hmod_, entrypoint);
+			if(fp == 0) 
+			{ 
+				throw new IXNEBEXPreviewScrollWindowException("Function '" + entrypoint + "' not found in Dll '" + strDll_TVIEWPSW_ + "'! Errornumber: " + System.Runtime.InteropServices.Marshal.GetLastWin32Error().ToString()); 
+			}
+			return fp;
+		}
+	
+		static IXNEBEXPreviewScrollWindow()
+		{
+			try 
+			{
+				hmod_ = CTHBCSUtils.LoadLibrary(strDll_TVIEWPSW_);
+				if(hmod_ == 0) 
+				{ 
+					throw new IXNEBEXPreviewScrollWindowException("Dll '" + strDll_TVIEWPSW_ + "' not found!");
+				}
+				
+				// check version
+				string strDllFileName = CTHBCSUtils.GetModuleFileName(new IntPtr(hmod_));
+				string strRequiredVersion = "5.0.3.";
+				System.Diagnostics.FileVersionInfo info = System.Diagnostics.FileVersionInfo.GetVersionInfo( strDllFileName );
+				if (info == null)
+				{
+					throw new System.Exception("Can't retrieve fileversion of dll '" + strDllFileName + "'!");
+				}
+				else if (!info.FileVersion.StartsWith(strRequiredVersion))
+				{
+					throw new System.Exception("Require version '" + strRequiredVersion + "' of dll '" + strDllFileName + "'!");
+				}
+				
+				
+				fpFreeCTHBPreviewScrollWindow = GetProc("TVIEWPSW_FreeCTHBPreviewScrollWindow");
+				fpGetError = GetProc("TVIEWPSW_GetError");
+				bIsDllInitialized_ = true;
+
+			} 
+			catch( Exception e)
+			{
+				staticerror = e.Message;
+			}
+		}
+		#endregion
+
+		#region Ctor / dtor
+		/// <summary>
+		/// object was created before, we must set pointer to it
+		/// </summary>
+		/// <param name="obj"></param>
+		public IXNEBEXPreviewScrollWindow(IntPtr obj)
+		{
+			if(staticerror != "") throw new Exception(staticerror);
+			this.obj = obj;
+		}
+
+		/// <summary>
+		/// called by IDisposable.Dispose, deletes the created script objects
+		/// </summary>
+		public void Dispose()
+		{
+			if(obj != IntPtr.Zero)
+			{
+				FreeCTHBPreviewScrollWindow(fpFreeCTHBPreviewScrollWindow, obj);
+				obj = IntPtr.Zero;
+			}
+		}
+		#endregion
+
+
+		#region private conversion functions
+		/// <summary>
+		/// Does the error checking
+		/// </summary>
+		/// <param name="hr">HResult value</param>
+		public void SC( int hr )
+		{
+			if( hr != 0 )
+			{
+				System.Runtime.InteropServices.Marshal.ThrowExceptionForHR( hr );
+				throw new IXNEBEXPreviewScrollWindowException( this.GetError() );      
+			}
+		}
+
+		#endregion
+		#region Functions
+		/// <summary>
+		/// Gets the last displayed error
+		/// </summary>
+		public string GetError()
+		{
+			if(IsStatusOk == true)
+			{
+				byte[] lpszError=new byte[1024];
+				GetError(fpGetError, obj, lpszError);
+				string lpszReturn = System.Text.Encoding.Default.GetString(lpszError);
+				return lpszReturn;
+			}
+			else
+			{
+				return ("Error occured after disposing!");
+			}
+		}
+
+		/// <summary>
+		/// Returns the COM object hosted by this object
+		/// </summary>
+		/// <returns>pointer to COM object</returns>
+		public System.IntPtr GetPtr()
+		{
+			return obj;
+		}
+
+		#endregion
+	
+		#region Internal functions
+
+		public void SetEnabled(bool newVal)
+		{
+			if(fpSetEnabled == 0) { fpSetEnabled = GetProc("TVIEWPSW_SetEnabled"); }
+			SC(SetEnabled(fpSetEnabled, obj, newVal));
+		}
+
+		public bool GetEnabled()
+		{
+			if(fpGetEnabled == 0) { fpGetEnabled = GetProc("TVIEWPSW_GetEnabled"); }
+
+ 			bool pRetVal=false;
+			SC(GetEnabled(fpGetEnabled, obj, out pRetVal));
+			bool result = pRetVal;
+
+			return result;
+
+		}
+
+		#endregion
+
+		#region Properties
+		/// <summary>Gets or sets Enabled.
+		/// </summary>	
+		[Description("enables the preview window that pops up for scrolling ")]
+		public bool Enabled
+		{
+			get
+			{
+				VerifyDllInitialized();
+				return GetEnabled();
+			}
+
+			set
+			{
+				SetEnabled(value);
+			}
+		}
+		#endregion
+	}
+}

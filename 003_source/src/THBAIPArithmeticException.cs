@@ -1,0 +1,11 @@
+using System;
+namespace IXNEBEX
+{
+	public class THBAIPArithmeticException : Exception
+	{
+		public THBAIPArithmeticException(string description) :
+			base(description)
+		{
+		}
+	};
+}

@@ -1,0 +1,11 @@
+using System;
+namespace IXNEBEX
+{
+	public class THBAIPThresholdingException : Exception
+	{
+		public THBAIPThresholdingException(string description) :
+			base(description)
+		{
+		}
+	};
+}

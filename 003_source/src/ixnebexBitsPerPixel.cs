@@ -1,0 +1,9 @@
+namespace IXNEBEX
+{
+	/// <summary>
+	/// bits per pixel of an image
+	/// </summary>
+	public enum ixnebexBitsPerPixel
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace IXNEBEX
+{
+	/// <summary>
+	/// blend modes of a PSD layer
+	/// </summary>
+	public enum ixnebexBlendmodes
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace IXNEBEX
+{
+	/// <summary>
+	/// contour of a shadow
+	/// </summary>
+	public enum ixnebexContour
+	{
+	}
+}

@@ -132,7 +132,7 @@ def main(listfile, out_c, out_mod):
             pe = close(mask, x.end() - 1, '(', ')')
             d = Decl(x.group(2), x.group(1), parse_params(mask[x.end():pe - 1]), src.path)
             externs.setdefault(src.owner(x.start()), {}).setdefault(d.name, []).append(d)
-        for m in re.finditer(r'(?<![\w.])([\w.]+)\s*=\s*(?:\([\w.]+\)\s*)?(?:[\w.]+\.)?GetProc\s*\(\s*@?"(\w+)"\s*\)', code):
+        for m in re.finditer(r'(?<![\w.])([\w.]+)\s*=\s*(?:\([\w.]+\)\s*)?(?:[\w.]+\.)?GetProc\s*\(\s*@?"(\w+)"\s*(?:\+\s*\w+\s*)?\)', code):
             var = m.group(1).split('.')[-1]
             assigns.setdefault((src.owner(m.start()), var), []).append((src.path, m.start(), m.group(2)))
         for m in re.finditer(r'GetDelegateForFunctionPointer\s*\(\s*(?:[\w.]+\.)?(' + ID + r')\s*,\s*typeof\s*\(\s*([\w.]+)\s*\)', mask):

@@ -16,7 +16,7 @@
 #include "stand_in.h"
 
 /* TDLLUTILS_InvokeFunc(int fp, ...): jump to fp, every argument register and stack slot left as it is; the entry
-   has the caller's prototype, leading int fp included. */
+   has the caller's prototype, leading int fp included. (Built and run on arm64; the x86-64 lines only assembled.) */
 __asm__(
 	".text\n"
 	".globl TDLLUTILS_InvokeFunc\n"

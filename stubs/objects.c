@@ -11,7 +11,8 @@
      GetError         last error into the caller's buffer;  SetError stores it
      Set<P>(v...)     store the values under P;  Get<P>(k..., out v...) what Set<P>(k..., v...) stored, else the
                       type's default; an out IntPtr never set gets a child object kept under P
-     Add/Insert...    append the last argument to the list;  Remove/Delete...(o) take o out;  Clear, RemoveAll empty
+     Add/Insert...    append the last argument to the list, ClearAndAdd... after emptying it;
+                      Remove/Delete...(o) take o out;  Clear, RemoveAll empty
                       it; with nothing stored, Get<P>Count gives the list's length, Get<P>(i) its item i and
                       Get<P>(name) the item whose Name is name
      anything else    0, outs zeroed (an out IntPtr gets a new object)
@@ -459,7 +460,10 @@ stub_ret stub_call(const char *name, int ret, int obj, int n, stub_arg *a)
 		zero_outs(a, n, obj, 1);
 	} else if (starts(s, "Get") && nouts) {
 		get(o, s + 3, ins, nins, outs, nouts);
-	} else if ((starts(s, "Add") || starts(s, "Insert")) && !ends(s, "Events") && nins) {
+	} else if ((starts(s, "Add") || starts(s, "Insert") || starts(s, "ClearAndAdd")) && !ends(s, "Events") && nins) {
+		if (starts(s, "ClearAndAdd"))
+			while (o->nitems)
+				value_free(&o->items[--o->nitems]);
 		if (o->nitems == o->cap) {
 			o->cap = o->cap ? 2 * o->cap : 8;
 			o->items = realloc(o->items, o->cap * sizeof(value));

@@ -82,7 +82,7 @@ namespace IXNEBEX
 
 		private bool HasParent()
 		{
-			return strPath_ != "" && Directory.GetParent(strPath_) != null;
+			return strPath_ != "" && new DirectoryInfo(strPath_).Parent != null;
 		}
 
 		/// <summary>
@@ -140,7 +140,7 @@ namespace IXNEBEX
 			}
 			if (SelectedIndex >= 0 && IsUpDirEntry(SelectedIndex))
 			{
-				Path = Directory.GetParent(strPath_).FullName;
+				Path = new DirectoryInfo(strPath_).Parent.FullName;
 				return;
 			}
 			base.OnSelectedIndexChanged(e);

@@ -74,7 +74,7 @@ namespace FenneRo
 
 				IXNEBEX.IXNEBEXImageEdit ixnebex = new IXNEBEX.IXNEBEXImageEdit();
 
-				ixnebex.LoadPictureFromFile( Utils.GetPictureDir() + "bmw-z_01.jpg", IXNEBEX.ixnebexImgFormat.DefaultLayer );
+				ixnebex.LoadPictureFromFile( Utils.GetPictureDir() + "bmw-z_01.jpg", IXNEBEX.ixnebexImgFormat.thbifAutoDetect );
 
 				IXNEBEX.IXNEBEXViewLayer layer1 = ixnebex.InterfaceITHBViewLayer;
 				layer1.Name = "Layer0";

@@ -85,15 +85,11 @@ namespace IXNEBEX.Tests
 			return Ctl<IXNEBEXView>(form, "ixnebexView1");
 		}
 
-		// the view shows exactly the given layers
+		// the view shows exactly the given layers, in this order
 		static void AssertLayers(Form form, params string[] names)
 		{
-			IXNEBEXView view = View(form);
-			Assert.Equal(names.Length, view.Layers.Count);
-			foreach (string name in names)
-			{
-				Assert.Equal(name, view.GetLayer(name).Name);
-			}
+			IXNEBEXViewLayers layers = View(form).Layers;
+			Assert.Equal(names, Enumerable.Range(0, layers.Count).Select(i => layers.GetAt(i).Name));
 		}
 
 		static void Click(Form form, string button)
@@ -262,7 +258,7 @@ namespace IXNEBEX.Tests
 				Label status = Ctl<Label>(form, "lbStatus");
 				Click(form, "butThreshold");
 				Assert.Equal("Threshold done", status.Text);
-				Assert.True(View(form).GetLayer("Layer0").IsDirty);
+				Assert.True(View(form).Layers.GetAt(0).IsDirty);
 				Click(form, "butGrayscale");
 				Assert.Equal("Grayscale done", status.Text);
 				Click(form, "butBrighten");

@@ -1432,7 +1432,7 @@ namespace IXNEBEX.IXNEBEXImage
 			// 
 			// pictureBox2
 			// 
-			this.pictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
+			this.pictureBox2.Image = null; // the logo of FormPropertyPage.resx is not in the sources
 			this.pictureBox2.Location = new System.Drawing.Point(0, 32);
 			this.pictureBox2.Name = "pictureBox2";
 			this.pictureBox2.Size = new System.Drawing.Size(112, 72);
@@ -1515,7 +1515,7 @@ namespace IXNEBEX.IXNEBEXImage
 			// 
 			this.pictureBox1.BackColor = System.Drawing.Color.Black;
 			this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
+			this.pictureBox1.Image = null; // the logo of FormPropertyPage.resx is not in the sources
 			this.pictureBox1.Location = new System.Drawing.Point(16, 16);
 			this.pictureBox1.Name = "pictureBox1";
 			this.pictureBox1.Size = new System.Drawing.Size(56, 48);

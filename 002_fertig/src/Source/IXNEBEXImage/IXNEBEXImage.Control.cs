@@ -112,7 +112,7 @@ namespace IXNEBEX.IXNEBEXImage
 			SetAlign();
 			cmd = new ImgCommand(this);
 			StartDefaultCommand();
-			UpdateLayout();
+			UpdateLayout(true);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -186,7 +186,7 @@ namespace IXNEBEX.IXNEBEXImage
 		{
 			m_bZoomToFit = true;
 			scrollZoom.m_siPicture = pic.Size;
-			UpdateLayout();
+			UpdateLayout(true);
 			Redraw();
 		}
 		#endregion
@@ -578,13 +578,13 @@ namespace IXNEBEX.IXNEBEXImage
 		// scroll bars after a change of the zoom or the scroll position
 		internal void RecalculateScroller()
 		{
-			UpdateLayout();
+			UpdateLayout(false);
 		}
 
-		// scroll bars and image space after a change of the size, the border or the zoom
+		// scroll bars and image space after a change of the zoom
 		internal void RepositionControls()
 		{
-			UpdateLayout();
+			UpdateLayout(false);
 		}
 
 		internal HScrollBar HScrollBar
@@ -603,36 +603,49 @@ namespace IXNEBEX.IXNEBEXImage
 			return layout.ScrollerCorner(new CRect(ClientRectangle)).ToRectangle();
 		}
 
-		// scroll bars (both or none, see Layout), image space, fitted zoom
-		private void UpdateLayout()
+		// scroll bars (both or none, see Layout), image space; bFit: the zoom follows
+		// PicStretch, PicKeepAspect and PicPosition again, unless the user has zoomed or scrolled
+		private void UpdateLayout(bool bFit)
 		{
 			if (layout == null)
 			{
 				return;
 			}
 			CRect rcClient = new CRect(ClientRectangle);
-			hScrollBar.Visible = false;
-			vScrollBar.Visible = false;
-			ApplyImageSpace(layout.ImageSpaceRect(rcClient));
-			if (scrolling && !pic.IsEmpty &&
-				(scrollZoom.NeededDrawWidth() > scrollZoom.m_siScreen.Width || scrollZoom.NeededDrawHeight() > scrollZoom.m_siScreen.Height))
+			int borderWidth = layout.BorderWidth();
+			CRect rcNoScrollBars = CRect.FromLTRB(rcClient.Left + borderWidth, rcClient.Top + borderWidth,
+				rcClient.Right - borderWidth, rcClient.Bottom - borderWidth);
+			bool bShow = false;
+			if (scrolling && !pic.IsEmpty)
+			{
+				if (bFit && m_bZoomToFit)
+				{
+					// the fitted zoom decides whether scroll bars are needed
+					ApplyImageSpace(rcNoScrollBars, true);
+				}
+				bShow = scrollZoom.NeededDrawWidth() > rcNoScrollBars.Width || scrollZoom.NeededDrawHeight() > rcNoScrollBars.Height;
+			}
+			if (bShow)
 			{
 				hScrollBar.Bounds = layout.HScrollPosFromCompleteWindowRect(rcClient).ToRectangle();
 				vScrollBar.Bounds = layout.VScrollPosFromCompleteWindowRect(rcClient).ToRectangle();
-				hScrollBar.Visible = true;
-				vScrollBar.Visible = true;
-				ApplyImageSpace(layout.ImageSpaceRect(rcClient));
+			}
+			hScrollBar.Visible = bShow;
+			vScrollBar.Visible = bShow;
+			ApplyImageSpace(layout.ImageSpaceRect(rcClient), bFit);
+			if (bShow)
+			{
 				SetScrollBar(hScrollBar, scrollZoom.NeededDrawWidth(), scrollZoom.m_siScreen.Width, scrollZoom.m_dScrollPosX - scrollZoom.ScrollMinX());
 				SetScrollBar(vScrollBar, scrollZoom.NeededDrawHeight(), scrollZoom.m_siScreen.Height, scrollZoom.m_dScrollPosY - scrollZoom.ScrollMinY());
 			}
 		}
 
-		private void ApplyImageSpace(CRect rc)
+		private void ApplyImageSpace(CRect rc, bool bFit)
 		{
 			digi.RcImageSpace = rc;
 			scrollZoom.m_ptOrigin = new Point(rc.Left, rc.Top);
 			scrollZoom.m_siScreen = new Size(Math.Max(rc.Width, 0), Math.Max(rc.Height, 0));
-			if (m_bZoomToFit)
+			if (bFit && m_bZoomToFit)
 			{
 				ZoomToFit();
 			}
@@ -654,7 +667,14 @@ namespace IXNEBEX.IXNEBEXImage
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			base.OnSizeChanged(e);
-			UpdateLayout();
+			UpdateLayout(true);
+		}
+
+		// Layout sees the scroll bars only while the control is visible
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			UpdateLayout(true);
 		}
 		#endregion
 
@@ -672,6 +692,8 @@ namespace IXNEBEX.IXNEBEXImage
 			drawingQuality.ApplyToGraphics(dc);
 			try
 			{
+				// the border first: it returns the area inside it
+				border.DrawBorder(dc, ref rcClient);
 				DrawBackground(dc, rcClient);
 				dc.SetClip(rcImageSpace);
 				if (!pic.IsEmpty)
@@ -686,7 +708,6 @@ namespace IXNEBEX.IXNEBEXImage
 				{
 					dc.DrawString("IXNEBEXImage demo version", Font, Brushes.Gray, rcImageSpace.Left + 2, rcImageSpace.Bottom - Font.Height - 2);
 				}
-				border.DrawBorder(dc, ref rcClient);
 			}
 			finally
 			{
@@ -815,6 +836,9 @@ namespace IXNEBEX.IXNEBEXImage
 
 		protected internal virtual void OnZoomFactorChanged(EventArgs e)
 		{
+			// the user has zoomed or scrolled: the scroll bars follow, a resize keeps the zoom
+			m_bZoomToFit = false;
+			UpdateLayout(false);
 			if (ZoomFactorChanged != null)
 			{
 				ZoomFactorChanged(this, e);
@@ -830,7 +854,7 @@ namespace IXNEBEX.IXNEBEXImage
 			set
 			{
 				scrolling = value;
-				UpdateLayout();
+				UpdateLayout(true);
 				Redraw();
 			}
 		}
@@ -867,7 +891,7 @@ namespace IXNEBEX.IXNEBEXImage
 			{
 				picKeepAspect = value;
 				m_bZoomToFit = true;
-				UpdateLayout();
+				UpdateLayout(true);
 				Redraw();
 			}
 		}
@@ -880,7 +904,7 @@ namespace IXNEBEX.IXNEBEXImage
 			{
 				picStretch = value;
 				m_bZoomToFit = true;
-				UpdateLayout();
+				UpdateLayout(true);
 				Redraw();
 			}
 		}
@@ -894,7 +918,7 @@ namespace IXNEBEX.IXNEBEXImage
 				picPosition = value;
 				SetAlign();
 				m_bZoomToFit = true;
-				UpdateLayout();
+				UpdateLayout(true);
 				Redraw();
 			}
 		}
@@ -970,7 +994,7 @@ namespace IXNEBEX.IXNEBEXImage
 			set
 			{
 				border = (value != null) ? value : new Border();
-				UpdateLayout();
+				UpdateLayout(true);
 				Redraw();
 			}
 		}

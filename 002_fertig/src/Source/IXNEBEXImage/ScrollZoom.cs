@@ -30,6 +30,7 @@ namespace IXNEBEX.IXNEBEXImage
 		// place of a picture smaller than the image space: 0 left/top, 0.5 centered, 1 right/bottom
 		public double m_dAlignX = 0.5;
 		public double m_dAlignY = 0.5;
+		// the picture is shown mirrored
 		public bool m_bMirrorHorizontal;
 		public bool m_bMirrorVertical;
 
@@ -164,10 +165,9 @@ namespace IXNEBEX.IXNEBEXImage
 		/// </summary>
 		public void ZoomWindowPicKoord(ref CRectd rc)
 		{
-			CRectd rcZoom = CRectd.FromLTRB(ToZoomX(rc.Left), ToZoomY(rc.Top), ToZoomX(rc.Right), ToZoomY(rc.Bottom));
+			CRectd rcZoom = CRectd.FromLTRB(rc.Left * m_dZoomX, rc.Top * m_dZoomY, rc.Right * m_dZoomX, rc.Bottom * m_dZoomY);
 			ZoomWindowZoomCoord(ref rcZoom, true);
-			rc = CRectd.FromLTRB(FromZoomX(rcZoom.Left), FromZoomY(rcZoom.Top), FromZoomX(rcZoom.Right), FromZoomY(rcZoom.Bottom));
-			rc.FromUpperLeftToLowerRight();
+			rc = CRectd.FromLTRB(rcZoom.Left / m_dZoomX, rcZoom.Top / m_dZoomY, rcZoom.Right / m_dZoomX, rcZoom.Bottom / m_dZoomY);
 		}
 
 		public static double LimitZoom(double zoom)
@@ -176,49 +176,35 @@ namespace IXNEBEX.IXNEBEXImage
 		}
 
 		#region mapping
-		// picture -> zoom coordinates (mirroring included)
-		private double ToZoomX(double wx)
-		{
-			return (m_bMirrorHorizontal ? m_siPicture.Width - wx : wx) * m_dZoomX;
-		}
-
-		private double ToZoomY(double wy)
-		{
-			return (m_bMirrorVertical ? m_siPicture.Height - wy : wy) * m_dZoomY;
-		}
-
-		private double FromZoomX(double zx)
-		{
-			double wx = zx / m_dZoomX;
-			return m_bMirrorHorizontal ? m_siPicture.Width - wx : wx;
-		}
-
-		private double FromZoomY(double zy)
-		{
-			double wy = zy / m_dZoomY;
-			return m_bMirrorVertical ? m_siPicture.Height - wy : wy;
-		}
-
+		// picture coordinates are those of the picture as shown (a mirrored picture is mirrored
+		// on the screen only, regions stay where the user has drawn them)
 		public void WorldToScreen(double wx, double wy, out int sx, out int sy)
 		{
-			sx = (int)Math.Round(m_ptOrigin.X + ToZoomX(wx) - m_dScrollPosX);
-			sy = (int)Math.Round(m_ptOrigin.Y + ToZoomY(wy) - m_dScrollPosY);
+			sx = (int)Math.Round(m_ptOrigin.X + wx * m_dZoomX - m_dScrollPosX);
+			sy = (int)Math.Round(m_ptOrigin.Y + wy * m_dZoomY - m_dScrollPosY);
 		}
 
 		public void ScreenToWorld(int sx, int sy, out double wx, out double wy)
 		{
-			wx = FromZoomX(sx - m_ptOrigin.X + m_dScrollPosX);
-			wy = FromZoomY(sy - m_ptOrigin.Y + m_dScrollPosY);
+			wx = (sx - m_ptOrigin.X + m_dScrollPosX) / m_dZoomX;
+			wy = (sy - m_ptOrigin.Y + m_dScrollPosY) / m_dZoomY;
 		}
 
-		// the whole picture on the screen (negative width / height when mirrored)
+		// the whole picture on the screen (negative width / height: drawn mirrored)
 		public RectangleF PictureScreenRect()
 		{
-			float left = (float)(m_ptOrigin.X + ToZoomX(0) - m_dScrollPosX);
-			float top = (float)(m_ptOrigin.Y + ToZoomY(0) - m_dScrollPosY);
-			float right = (float)(m_ptOrigin.X + ToZoomX(m_siPicture.Width) - m_dScrollPosX);
-			float bottom = (float)(m_ptOrigin.Y + ToZoomY(m_siPicture.Height) - m_dScrollPosY);
-			return new RectangleF(left, top, right - left, bottom - top);
+			RectangleF rc = new RectangleF(
+				(float)(m_ptOrigin.X - m_dScrollPosX), (float)(m_ptOrigin.Y - m_dScrollPosY),
+				(float)NeededDrawWidth(), (float)NeededDrawHeight());
+			if (m_bMirrorHorizontal)
+			{
+				rc = new RectangleF(rc.Right, rc.Top, -rc.Width, rc.Height);
+			}
+			if (m_bMirrorVertical)
+			{
+				rc = new RectangleF(rc.Left, rc.Bottom, rc.Width, -rc.Height);
+			}
+			return rc;
 		}
 		#endregion
 	}

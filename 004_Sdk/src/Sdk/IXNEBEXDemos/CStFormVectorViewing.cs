@@ -84,7 +84,7 @@ namespace FenneRo
 	
 				//load bitmap
 				IXNEBEXImageEdit im = new IXNEBEXImageEdit();
-				im.LoadPictureFromFile(Utils.GetPictureDir() + "USSmall.jpg", ixnebexImgFormat.ixnebexAutodetect);
+				im.LoadPictureFromFile(Utils.GetPictureDir() + "USSmall.jpg", ixnebexImgFormat.thbifAutoDetect);
 				//Define background layer
 				IXNEBEXViewLayer lay = im.InterfaceITHBViewLayer;
 				lay.Name = "Layer0";

@@ -127,12 +127,12 @@ namespace FenneRo
 				IXNEBEX.IXNEBEXUtilsFactory uf = new IXNEBEX.IXNEBEXUtilsFactory();
 				IXNEBEX.IXNEBEXImageStandard picRed = uf.CreateIXNEBEXImageStandard();
 				IXNEBEX.IXNEBEXImageStandard picYellow = uf.CreateIXNEBEXImageStandard();
-				picRed.LoadPictureFromFile(Utils.GetPictureDir() + "18.jpg", IXNEBEX.ixnebexImgFormat.IXNEBEX_IMAGE_AUTODETECT);
-				picYellow.LoadPictureFromFile(Utils.GetPictureDir() + "22.jpg", IXNEBEX.ixnebexImgFormat.IXNEBEX_IMAGE_AUTODETECT);
+				picRed.LoadPictureFromFile(Utils.GetPictureDir() + "18.jpg", IXNEBEX.ixnebexImgFormat.thbifAutoDetect);
+				picYellow.LoadPictureFromFile(Utils.GetPictureDir() + "22.jpg", IXNEBEX.ixnebexImgFormat.thbifAutoDetect);
 				picRed.KeepAspect = true;
-				picRed.StretchPic = IXNEBEX.ixnebexStretch.ixnebexSF;
+				picRed.StretchPic = IXNEBEX.ixnebexStretch.ixnebexStretchBoth;
 				picYellow.KeepAspect = true;
-				picYellow.StretchPic = IXNEBEX.ixnebexStretch.ixnebexSF;
+				picYellow.StretchPic = IXNEBEX.ixnebexStretch.ixnebexStretchBoth;
 				
 				styPointSymbol_ = vf.CreateIXNEBEXGeometryStyle1("PointSymbol", 
 					vf.CreateIXNEBEXPenGeometryStyle(IXNEBEX.ixnebexPenStyle.ixnebexPS_SOLID, 30, Utils.RGB(128, 0, 0), 0), 
@@ -431,7 +431,7 @@ namespace FenneRo
 			{
 				// Load image into a background
 				IXNEBEX.IXNEBEXImageStandard pic = new IXNEBEX.IXNEBEXImageStandard();
-				pic.LoadPictureFromFile(ixnebexFileListBox1.FileNameAndPath, IXNEBEX.ixnebexImgFormat.IXNEBEX_IMAGE_AUTODETECT);
+				pic.LoadPictureFromFile(ixnebexFileListBox1.FileNameAndPath, IXNEBEX.ixnebexImgFormat.thbifAutoDetect);
 				IXNEBEX.IXNEBEXViewLayer panel = pic.InterfaceITHBViewLayer;
 				panel.Name = "Image";
 				ixnebexView1.Layers.ClearAndAdd(panel);

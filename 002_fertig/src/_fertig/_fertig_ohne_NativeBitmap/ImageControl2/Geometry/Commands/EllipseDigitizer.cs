@@ -73,7 +73,7 @@ namespace IXNEBEX.Geometry
 			dc.DrawEllipse(pen, rc);
 		}
 
-		// second corner of the square over the larger side, in the direction of pt1
+		// zweite Ecke des Quadrats über der längeren Seite, in Richtung pt1
 		private static CPointd SquareCorner(CPointd pt0, CPointd pt1)
 		{
 			double side = Math.Max(Math.Abs(pt1.X - pt0.X), Math.Abs(pt1.Y - pt0.Y));

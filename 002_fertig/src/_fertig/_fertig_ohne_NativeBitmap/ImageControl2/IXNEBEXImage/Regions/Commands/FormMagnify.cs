@@ -51,10 +51,8 @@ namespace IXNEBEX.IXNEBEXImage
                 // das ganze Bild so vergrößert, dass posWorld in der Mitte liegt
                 double zoom = img.ZoomFactor * magnificationFactor;
                 Size size = pic.Size;
-                double wx = img.MirrorHorizontal ? size.Width - posWorld.X : posWorld.X;
-                double wy = img.MirrorVertical ? size.Height - posWorld.Y : posWorld.Y;
                 RectangleF rcPic = new RectangleF(
-                    (float)(rc.Width / 2.0 - wx * zoom), (float)(rc.Height / 2.0 - wy * zoom),
+                    (float)(rc.Width / 2.0 - posWorld.X * zoom), (float)(rc.Height / 2.0 - posWorld.Y * zoom),
                     (float)(size.Width * zoom), (float)(size.Height * zoom));
                 if (img.MirrorHorizontal)
                 {

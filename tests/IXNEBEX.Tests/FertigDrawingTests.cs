@@ -298,9 +298,9 @@ namespace IXNEBEX.Tests
 				"8|label",                  // text without its point
 			};
 			foreach (string s in malformed)
-				Assert.Throws<IXNEBEXGeometryException>(() => GeometryBase.FromString(s));
+				Assert.Throws<IXNEBEX.Geometry.IXNEBEXGeometryException>(() => GeometryBase.FromString(s));
 			Assert.Null(GeometryBase.FromString("99|1;2"));
-			Assert.Throws<IXNEBEXGeometryException>(() => new PolygonGeometry(Pts(0, 0, 1, 1)));
+			Assert.Throws<IXNEBEX.Geometry.IXNEBEXGeometryException>(() => new PolygonGeometry(Pts(0, 0, 1, 1)));
 		}
 
 		[Fact]

@@ -18,41 +18,11 @@ namespace IXNEBEX.Tests
 	{
 		static readonly ViewSettings Gdi = new ViewSettings(false, true);
 
-		// runs the action with the form shown; every message box or dialog it opens is closed again and reported
-		static List<string> Run(Action action)
-		{
-			List<string> opened = new List<string>();
-			using (Timer timer = new Timer())
-			{
-				timer.Interval = 50;
-				timer.Tick += delegate
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-					{
-						if (f.GetType().Name == "MessageBoxForm")
-						{
-							opened.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-							f.Close();
-						}
-						else if (f.Modal)
-						{
-							opened.Add(f.GetType().Name);
-							f.Close();
-						}
-					}
-				};
-				timer.Start();
-				action();
-				Application.DoEvents();
-			}
-			return opened;
-		}
-
 		// creates the form as FormMain does, shows it, runs the test and closes it; the form shows no message
 		static void With<T>(Func<T> create, Action<T> test) where T : Form
 		{
 			T form = null;
-			List<string> messages = Run(delegate
+			List<string> messages = StrayDialogs.Run(delegate
 			{
 				form = create();
 				form.Show();
@@ -94,12 +64,12 @@ namespace IXNEBEX.Tests
 
 		static void Click(Form form, string button)
 		{
-			Assert.Empty(Run(delegate { Ctl<Button>(form, button).PerformClick(); }));
+			Assert.Empty(StrayDialogs.Run(delegate { Ctl<Button>(form, button).PerformClick(); }));
 		}
 
 		static void Set(Action change)
 		{
-			Assert.Empty(Run(change));
+			Assert.Empty(StrayDialogs.Run(change));
 		}
 
 		[Fact]
@@ -115,7 +85,7 @@ namespace IXNEBEX.Tests
 				List<string> opened = new List<string>();
 				foreach (string button in buttons)
 				{
-					opened.AddRange(Run(delegate { Ctl<Button>(main, button).PerformClick(); }));
+					opened.AddRange(StrayDialogs.Run(delegate { Ctl<Button>(main, button).PerformClick(); }));
 				}
 				Assert.Equal(new[] { "FormScroll", "FormPrint", "FormPosition", "FormBackground", "FormProfessional", "FormEffects",
 					"FormOverlay", "FormThumbnail", "FormBrowser", "FormAdvancedImgProc", "FormPSD", "FormTwain", "FormTwainModeless",
@@ -123,9 +93,9 @@ namespace IXNEBEX.Tests
 
 				Ctl<CheckBox>(main, "cbUseDirectX").Checked = true;
 				Assert.Equal(new[] { "This form can not be used with DirectX because the IXNEBEXImageStandard object is not designed for DirectX!" },
-					Run(delegate { Ctl<Button>(main, "butPosition").PerformClick(); }));
+					StrayDialogs.Run(delegate { Ctl<Button>(main, "butPosition").PerformClick(); }));
 				Assert.Equal(new[] { "This form can not be used with DirectX because the THBPSDLayer object is not designed for DirectX!" },
-					Run(delegate { Ctl<Button>(main, "butPsd").PerformClick(); }));
+					StrayDialogs.Run(delegate { Ctl<Button>(main, "butPsd").PerformClick(); }));
 				main.Close();
 			}
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using IXNEBEX;
 using Xunit;
@@ -18,28 +17,6 @@ namespace IXNEBEX.Tests
 	public class VectorTests
 	{
 		const int Blue = 0xDC0000, Ochre = 0x008AB8;
-
-		// runs the action; every message box it opens is closed again and its text returned
-		static List<string> Run(Action action)
-		{
-			List<string> opened = new List<string>();
-			using (Timer timer = new Timer())
-			{
-				timer.Interval = 50;
-				timer.Tick += delegate
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-					{
-						opened.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-						f.Close();
-					}
-				};
-				timer.Start();
-				action();
-				Application.DoEvents();
-			}
-			return opened;
-		}
 
 		// a folder of the test with sub folders and files, deleted afterwards
 		sealed class TempFolder : IDisposable
@@ -70,7 +47,7 @@ namespace IXNEBEX.Tests
 		{
 			Form form = new Form();
 			IXNEBEXView view = null;
-			Assert.Empty(Run(delegate
+			Assert.Empty(StrayDialogs.Run(delegate
 			{
 				view = new IXNEBEXView();
 				form.Controls.Add(view);

@@ -21,26 +21,17 @@ namespace IXNEBEX.Tests
 		// closed again and fails the test
 		static void WithView(Action<IXNEBEXView> test)
 		{
-			List<string> opened = new List<string>();
-			using (Timer timer = new Timer())
 			using (Form form = new Form())
 			{
-				timer.Interval = 50;
-				timer.Tick += delegate
+				IXNEBEXView view = null;
+				List<string> opened = StrayDialogs.Run(delegate
 				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-					{
-						opened.Add(f.GetType().Name);
-						f.Close();
-					}
-				};
-				timer.Start();
-				IXNEBEXView view = new IXNEBEXView();
-				view.Dock = DockStyle.Fill;
-				form.Controls.Add(view);
-				form.Show();
-				form.ClientSize = new Size(360, 240);
-				Application.DoEvents();
+					view = new IXNEBEXView();
+					view.Dock = DockStyle.Fill;
+					form.Controls.Add(view);
+					form.Show();
+					form.ClientSize = new Size(360, 240);
+				});
 				Assert.Empty(opened);
 				Assert.NotEqual(IntPtr.Zero, view.GetPtr());
 				test(view);

@@ -107,15 +107,17 @@ def write(path, text):
 def main(listfile, out_c, out_mod):
     files = [l.strip() for l in open(listfile) if l.strip().endswith('.cs')]
     srcs = [Source(f) for f in files]
-    enums, delegates_global, reftypes = {}, {}, {'IPictureDisp'}
+    enums, delegates_global, reftypes, interfaces = {}, {}, {'IPictureDisp'}, {'IPictureDisp'}
     externs, delegates, assigns, binds, calls = {}, {}, {}, [], []
     modules = []
     for src in srcs:
         code, mask = src.code, src.mask
         for m in re.finditer(r'\benum\s+(' + ID + r')\s*(?::\s*([\w.]+))?\s*\{', mask):
             enums[m.group(1)] = m.group(2) or 'int'
-        for m in re.finditer(r'\b(?:class|interface)\s+(' + ID + r')', mask):
-            reftypes.add(m.group(1))
+        for m in re.finditer(r'\b(class|interface)\s+(' + ID + r')', mask):
+            reftypes.add(m.group(2))
+            if m.group(1) == 'interface':
+                interfaces.add(m.group(2))
         for m in re.finditer(r'\bdelegate\s+([\w.]+(?:\[\])?)\s+(' + ID + r')\s*\(', mask):
             e = close(mask, m.end() - 1, '(', ')')
             d = Decl(m.group(2), m.group(1), parse_params(mask[m.end():e - 1]), src.path)
@@ -191,8 +193,8 @@ def main(listfile, out_c, out_mod):
             base = enums[base].split('.')[-1]
         if base in ('string', 'String'):
             return out + ('A_WSTR' if 'LPWStr' in p['attrs'] else 'A_STR')
-        if t.endswith('[]') or base == 'StringBuilder':
-            return out + 'A_BUF'
+        if t.endswith('[]') or base == 'StringBuilder' or base in interfaces:
+            return out + 'A_BUF'  # an out interface, too, is handed out as null: the stand-in holds no COM object
         if base in ('double', 'Double'):
             return out + 'A_F64'
         if base in ('float', 'Single'):

@@ -250,7 +250,7 @@ static void put(const stub_arg *a, value v)
 			((object *)v.v.p)->refs++;
 		*(void **)p = v.t == V_INT ? (void *)(intptr_t)v.v.i : v.t == V_DBL ? NULL : v.v.p;
 		break;
-	default: *(void **)p = NULL; /* out string / array: none */
+	default: *(void **)p = NULL; /* out string / array / interface: none */
 	}
 }
 

@@ -186,9 +186,7 @@ namespace IXNEBEX
         private static IntPtr fpSelectByType = IntPtr.Zero;
         private static IntPtr fpOpen = IntPtr.Zero;
         private static IntPtr fpGetIsOpen = IntPtr.Zero;
-        private static IntPtr fpGetIsAcquiring = IntPtr.Zero;
         private static IntPtr fpSetTwainModeModal = IntPtr.Zero;
-        private static IntPtr fpShowUIOnly = IntPtr.Zero;
         private static IntPtr fpGetTwainSource = IntPtr.Zero;
         private static IntPtr fpSetEventOnAppUpdatedDib = IntPtr.Zero;
         private static IntPtr fpSetEventOnCropFailed = IntPtr.Zero;
@@ -216,9 +214,7 @@ namespace IXNEBEX
         private static typeSelectByType delegateSelectByType;
         private static typeOpen delegateOpen;
         private static typeGetIsOpen delegateGetIsOpen;
-        private static typeGetIsAcquiring delegateGetIsAcquiring;
         private static typeSetTwainModeModal delegateSetTwainModeModal;
-        private static typeShowUIOnly delegateShowUIOnly;
         private static typeGetTwainSource delegateGetTwainSource;
         private static typeSetEventOnAppUpdatedDib delegateSetEventOnAppUpdatedDib;
         private static typeSetEventOnCropFailed delegateSetEventOnCropFailed;
@@ -481,18 +477,6 @@ namespace IXNEBEX
             return RetBool;
         }
 
-        public bool GetIsAcquiring()
-        {
-            if (fpGetIsAcquiring == (IntPtr)0)
-            {
-                fpGetIsAcquiring = GetProc("TTWA_GetIsAcquiring");
-                delegateGetIsAcquiring = (typeGetIsAcquiring)Marshal.GetDelegateForFunctionPointer(fpGetIsAcquiring, typeof(typeGetIsAcquiring));
-            }
-            bool RetBool;
-            SC(delegateGetIsAcquiring(obj, out RetBool));
-            return RetBool;
-        }
-
         /// <summary>
         /// Sets if the acquisition user interface is modeless (the default) or modal
         /// </summary>
@@ -504,19 +488,6 @@ namespace IXNEBEX
                 delegateSetTwainModeModal = (typeSetTwainModeModal)Marshal.GetDelegateForFunctionPointer(fpSetTwainModeModal, typeof(typeSetTwainModeModal));
             }
             SC(delegateSetTwainModeModal(obj, bModal));
-        }
-
-        /// <summary>
-        /// Display the source user interface only without any acquisition occuring
-        /// </summary>
-        public void ShowUIOnly()
-        {
-            if (fpShowUIOnly == (IntPtr)0)
-            {
-                fpShowUIOnly = GetProc("TTWA_ShowUIOnly");
-                delegateShowUIOnly = (typeShowUIOnly)Marshal.GetDelegateForFunctionPointer(fpShowUIOnly, typeof(typeShowUIOnly));
-            }
-            SC(delegateShowUIOnly(obj));
         }
 
         public string GetTwainSource()
@@ -538,16 +509,6 @@ namespace IXNEBEX
             {
                 VerifyDllInitialized();
                 return GetIsOpen();
-            }
-        }
-
-        [Description("True while TWAIN is acquiring images ")]
-        public bool IsAcquiring
-        {
-            get
-            {
-                VerifyDllInitialized();
-                return GetIsAcquiring();
             }
         }
 

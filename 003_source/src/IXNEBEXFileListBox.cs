@@ -21,7 +21,7 @@ namespace IXNEBEX
 		}
 
 		/// <summary>
-		/// the folder whose files are listed
+		/// the folder whose files are listed; an empty string lists the current folder
 		/// </summary>
 		[Description("the folder whose files are listed")]
 		public string Path
@@ -86,7 +86,7 @@ namespace IXNEBEX
 		}
 
 		/// <summary>
-		/// lists the files of Path sorted by name
+		/// lists the files of Path sorted by name, with no Path those of the current folder
 		/// </summary>
 		private void Fill()
 		{
@@ -97,7 +97,7 @@ namespace IXNEBEX
 				Items.Clear();
 				if (strPath_ == "")
 				{
-					return;
+					strPath_ = Directory.GetCurrentDirectory();
 				}
 				if (bAddUpDirEntry_ && HasParent())
 				{

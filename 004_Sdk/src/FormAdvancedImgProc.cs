@@ -264,7 +264,7 @@ namespace FenneRo
 				try
 					{
 					Utils.DoProgress( ixnebexView1, 0.0 );
-					aip_.Thresholding.GreaterThanVal( Utils.RGB( 128, 128, 128 ), Utils.RGB( 255, 255, 255 ) );
+					aip_.Thresholding.GreaterThanVal( 128, 255 );
 					Utils.DoProgress( ixnebexView1, 1.0 );
 					}
 				finally

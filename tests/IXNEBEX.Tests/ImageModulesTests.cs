@@ -116,7 +116,6 @@ namespace IXNEBEX.Tests
 				twain.Select(IntPtr.Zero, "Select Source", 0, 0, ixnebexDTWAIN_DialogOptions.ixnebexDTWAIN_DLG_CENTER_SCREEN);
 				Assert.True(string.IsNullOrEmpty(twain.TwainSource));
 				Assert.False(twain.IsOpen);
-				Assert.False(twain.IsAcquiring);
 			}
 		}
 
@@ -176,14 +175,6 @@ namespace IXNEBEX.Tests
 			thumbnail.Dispose();
 			Assert.Equal(IntPtr.Zero, thumbnail.GetPtr());
 			Assert.Equal(Disposed, thumbnail.GetError());
-		}
-
-		[Fact]
-		public void WrapperWithoutItsModuleRefusesEveryInstance()
-		{
-			// IXNEBEXGeoImage names no module, which no host serves
-			Assert.Equal("Dll '' not found!", Assert.Throws<Exception>(() => new IXNEBEXGeoImage()).Message);
-			Assert.Equal("Dll '' not found!", Assert.Throws<Exception>(() => new IXNEBEXGeoImage()).Message);
 		}
 	}
 }

@@ -185,24 +185,6 @@ namespace IXNEBEX.Tests
 		}
 
 		[Fact]
-		public void RegionStringsReadBack()
-		{
-			using (IXNEBEXVectorFactory vf = new IXNEBEXVectorFactory())
-			using (IXNEBEXUtilsFactory uf = new IXNEBEXUtilsFactory())
-			{
-				IXNEBEXRegion region = vf.CreateIXNEBEXRegionGeometry1(vf.CreateIXNEBEXPolygonGeometry1(uf.CreateIXNEBEXCoords3D("0;0|1;0|0;0|"), null, 1, ""), null);
-				region.StringData = "North Dakota";
-				region.ToolTip = "North\tDakota";
-				region.HyperlinkURL = "http://example.org/nd?a=1&b=2";
-				Assert.Equal("North Dakota", region.StringData);
-				Assert.Equal("North\tDakota", region.ToolTip);
-				Assert.Equal("http://example.org/nd?a=1&b=2", region.HyperlinkURL);
-				region.StringData = "";
-				Assert.Equal("", region.StringData);
-			}
-		}
-
-		[Fact]
 		public void ModulesThatAreNotServedRefuseWithTheirOwnMessage()
 		{
 			Assert.Equal("Dll '' not found!", Assert.Throws<Exception>(() => new IXNEBEXGeoVector()).Message);

@@ -129,7 +129,11 @@ namespace IXNEBEX.IXNEBEXImage
 					Color col = ((Bitmap)picture).GetPixel(0, 0);
 					attr.SetColorKey(col, col);
 				}
+				// the wrap mode smooths the edges, the clip keeps its tiles out of the rest of the window
+				System.Drawing.Drawing2D.GraphicsState state = dc.Save();
+				dc.IntersectClip(rcDest);
 				dc.DrawImage(picture, dest, rcSrc, GraphicsUnit.Pixel, attr);
+				dc.Restore(state);
 			}
 		}
 	}

@@ -47,8 +47,6 @@ namespace IXNEBEX.IXNEBEXImage
 		private bool m_bZoomToFit = true;
 
 		private bool scrolling = true;
-		private bool mirrorHorizontal;
-		private bool mirrorVertical;
 		private bool picKeepAspect = true;
 		private ixnebexStretch picStretch = ixnebexStretch.ixnebexStretchNone;
 		private ixnebexPosition picPosition = ixnebexPosition.ixnebexPosCC;
@@ -862,10 +860,9 @@ namespace IXNEBEX.IXNEBEXImage
 		[Category("Appearance"), DefaultValue(false), Description("shows the picture mirrored left to right")]
 		public bool MirrorHorizontal
 		{
-			get { return mirrorHorizontal; }
+			get { return scrollZoom.m_bMirrorHorizontal; }
 			set
 			{
-				mirrorHorizontal = value;
 				scrollZoom.m_bMirrorHorizontal = value;
 				Redraw();
 			}
@@ -874,10 +871,9 @@ namespace IXNEBEX.IXNEBEXImage
 		[Category("Appearance"), DefaultValue(false), Description("shows the picture mirrored top to bottom")]
 		public bool MirrorVertical
 		{
-			get { return mirrorVertical; }
+			get { return scrollZoom.m_bMirrorVertical; }
 			set
 			{
-				mirrorVertical = value;
 				scrollZoom.m_bMirrorVertical = value;
 				Redraw();
 			}

@@ -69,15 +69,15 @@ namespace IXNEBEX.IXNEBEXImage
 		// transparent: the color of the upper left pixel is not drawn
 		public void DrawImage(Graphics dc, RectangleF rc, bool transparent)
 		{
+			RectangleF rcDest = RectangleF.FromLTRB(
+				Math.Min(rc.Left, rc.Right), Math.Min(rc.Top, rc.Bottom),
+				Math.Max(rc.Left, rc.Right), Math.Max(rc.Top, rc.Bottom));
 			if (picture != null)
 			{
-				DrawPicture(dc, rc, transparent);
+				DrawPicture(dc, rc, rcDest, transparent);
 			}
 			else if (imageEdit != null)
 			{
-				RectangleF rcDest = RectangleF.FromLTRB(
-					Math.Min(rc.Left, rc.Right), Math.Min(rc.Top, rc.Bottom),
-					Math.Max(rc.Left, rc.Right), Math.Max(rc.Top, rc.Bottom));
 				IntPtr hdc = dc.GetHdc();
 				try
 				{
@@ -93,15 +93,13 @@ namespace IXNEBEX.IXNEBEXImage
 		}
 
 		// only the visible part is drawn: a zoomed picture may be far larger than the window
-		private void DrawPicture(Graphics dc, RectangleF rc, bool transparent)
+		// rcDest: rc with positive width and height
+		private void DrawPicture(Graphics dc, RectangleF rc, RectangleF rcDest, bool transparent)
 		{
 			if (rc.Width == 0 || rc.Height == 0)
 			{
 				return;
 			}
-			RectangleF rcDest = RectangleF.FromLTRB(
-				Math.Min(rc.Left, rc.Right), Math.Min(rc.Top, rc.Bottom),
-				Math.Max(rc.Left, rc.Right), Math.Max(rc.Top, rc.Bottom));
 			RectangleF rcVisible = RectangleF.Intersect(rcDest, dc.VisibleClipBounds);
 			if (rcVisible.Width <= 0 || rcVisible.Height <= 0)
 			{

@@ -33,7 +33,7 @@ namespace IXNEBEX
 			dcScreen = null;
 			if (dcBack != null)
 			{
-				dcBack.Dispose();
+				if (imgBack != null) dcBack.Dispose();
 				dcBack = null;
 			}
 			if (imgBack != null)
@@ -53,7 +53,7 @@ namespace IXNEBEX
 		{
 			if (dcBack != null)
 			{
-				dcBack.Dispose();
+				if (imgBack != null) dcBack.Dispose();
 				dcBack = null;
 			}
 			if (imgBack != null)

@@ -41,7 +41,7 @@ namespace IXNEBEX.Geometry
             Color origBrushCol = Color.Empty;
             Image origImage = null;
             HatchBrush origHatchBrush = null;
-            if (bHighlight) {
+            if (bHighlight && style != null) {
                 origImage = style.Image;
                 style.Image = style.ImageHighlighted;
                 if (style.Pen != null) {
@@ -64,7 +64,7 @@ namespace IXNEBEX.Geometry
                 if (origPenCol != Color.Empty) style.Pen.Color = origPenCol;
                 if (origBrushCol != Color.Empty && style.Brush is SolidBrush) ((SolidBrush)style.Brush).Color = origBrushCol;
                 if (origHatchBrush != null) style.Brush = origHatchBrush;
-                if (origImage != null) style.Image = origImage;
+                if (bHighlight && style != null) style.Image = origImage;
             }
         }
 

@@ -79,7 +79,15 @@ namespace IXNEBEX.IXNEBEXImage
 			{
 				// "standard" border using the Win32-API
 				bool doIt	= false;
-				System.Windows.Forms.Border3DSide side = System.Windows.Forms.Border3DSide.All;
+				System.Windows.Forms.Border3DSide side = (sides == ixnebexBorderSides.All) ? System.Windows.Forms.Border3DSide.All : 0;
+				if((sides & ixnebexBorderSides.Left) != 0)
+					side |= System.Windows.Forms.Border3DSide.Left;
+				if((sides & ixnebexBorderSides.Top) != 0)
+					side |= System.Windows.Forms.Border3DSide.Top;
+				if((sides & ixnebexBorderSides.Right) != 0)
+					side |= System.Windows.Forms.Border3DSide.Right;
+				if((sides & ixnebexBorderSides.Bottom) != 0)
+					side |= System.Windows.Forms.Border3DSide.Bottom;
 				System.Windows.Forms.Border3DStyle st   = System.Windows.Forms.Border3DStyle.Sunken;
 				
 				switch(style)
@@ -207,7 +215,7 @@ namespace IXNEBEX.IXNEBEXImage
 			Pen p = new Pen(System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.ControlText));
 			// border
 			dc.DrawRectangle(p, rc.ToRectangle());
-			rc.Inflate(1,1);
+			rc.Inflate(-1,-1);
 		}
 		#endregion
 		#region gets/sets
@@ -264,8 +272,10 @@ namespace IXNEBEX.IXNEBEXImage
 				else
 				{
 					// pseudo border, always more than 1 pixel
+					// only right and bottom are drawn
 					int w = width;
-					borderWidth = CRect.FromLTRB(w,w,w,w);
+					borderWidth.Width = w;
+					borderWidth.Height = w;
 				}
 			}
 		}

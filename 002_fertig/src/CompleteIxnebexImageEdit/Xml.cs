@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 
 namespace IXNEBEX {
 	// the class holds some utility methods for xml serialization
@@ -62,16 +63,16 @@ namespace IXNEBEX {
 
 		public static float[] ReadFloatArrayElement(string tagname, XmlTextReader xreader) {
 			string encoded = xreader.ReadElementString(tagname);
-			string[] strparts = encoded.Split(new char[]{';'});
+			string[] strparts = encoded.Split(new char[]{';'}, StringSplitOptions.RemoveEmptyEntries);
 			float[] val = new float[strparts.Length];
 			for(int i=0; i<strparts.Length; i++) {
-				val[i] = float.Parse(strparts[i]);
+				val[i] = float.Parse(strparts[i], CultureInfo.InvariantCulture);
 			}
 			return val;
 		}
 		public static void WriteFloatArrayElement(string tagname, XmlWriter xwriter, float[] val) {
 			xwriter.WriteStartElement(tagname);
-			xwriter.WriteString(string.Join(";", Array.ConvertAll(val, v => v.ToString("R"))));
+			xwriter.WriteString(string.Join(";", Array.ConvertAll(val, v => v.ToString("R", CultureInfo.InvariantCulture))));
 			xwriter.WriteEndElement();
 		}
 
@@ -90,7 +91,7 @@ namespace IXNEBEX {
 			FontStyle fstyle = (FontStyle)ReadIntElement("Style", xreader);
 			float sizeInPoints = ReadFloatElement("SizeInPoints", xreader);
 			
-			Font font = new Font(fontfamily, sizeInPoints, fstyle, unit);
+			Font font = new Font(fontfamily, sizeInPoints, fstyle, GraphicsUnit.Point);
 			xreader.ReadEndElement();
 			return font;
 		}

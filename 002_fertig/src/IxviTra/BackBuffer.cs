@@ -45,7 +45,8 @@ namespace IXNEBEX.DrawingUtilities {
 		public void Dispose() {
 			dcScreen = null;
 			if (dcBack != null) {
-				dcBack.Dispose();
+				if (this.imgBack != null)
+					dcBack.Dispose();
 				dcBack = null;
 			}
 			if (this.imgBack!=null) {
@@ -71,7 +72,8 @@ namespace IXNEBEX.DrawingUtilities {
 		/// <param name="rc">Bounding rectangle of the painting area.</param>
 		public void Init(Graphics dcScreen, CRect rc) {
 			if (dcBack != null) {
-				dcBack.Dispose();
+				if (this.imgBack != null)
+					dcBack.Dispose();
 				dcBack = null;
 			}
 			if (this.imgBack!=null) {

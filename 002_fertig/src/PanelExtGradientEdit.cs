@@ -106,7 +106,6 @@ namespace IXNEBEX.IXNEBEXImage
 
 			Point ptClient = new Point(e.X,e.Y);
 
-			System.Drawing.Graphics g = this.CreateGraphics();
 			System.Drawing.Rectangle rc = new System.Drawing.Rectangle(0,0,this.Size.Width, this.Size.Height);
 			rc.Inflate(-20,-20);
 			if(gradient.Style != ixnebexGradient.ixnebexGradientExtended)return;
@@ -130,8 +129,11 @@ namespace IXNEBEX.IXNEBEXImage
 						newRect.Height = 28;
 						if(rcOldHighlight != newRect)
 						{
-							g.DrawEllipse(Pens.White, rcOldHighlight);
-							g.DrawEllipse(Pens.Green, newRect);
+							using(System.Drawing.Graphics g = this.CreateGraphics())
+							{
+								g.DrawEllipse(Pens.White, rcOldHighlight);
+								g.DrawEllipse(Pens.Green, newRect);
+							}
 						}
 							
 						rcOldHighlight = newRect;

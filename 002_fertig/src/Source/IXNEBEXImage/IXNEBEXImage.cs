@@ -253,7 +253,12 @@ namespace IXNEBEX.IXNEBEXImage
 		{
 			int index  = str.IndexOf(',');
 			if (index != -1) {
-				Color col = Color.FromName(str.Substring(0, index));
+				string name = str.Substring(0, index);
+				Color col = Color.FromName(name);
+				int argb;
+				if (!col.IsKnownColor && int.TryParse(name, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out argb)) {
+					col = Color.FromArgb(argb);
+				}
 				Point pt = Utilities.PointFromString(str.Substring(index+1));
 				return new PointCol(pt, col);
 			}

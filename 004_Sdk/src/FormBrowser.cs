@@ -212,22 +212,26 @@ namespace FenneRo
 		/// </summary>
 		private void ixnebexFileListBox1_SelectedIndexChanged(object sender, System.EventArgs e)
 			{
+			IXNEBEX.IXNEBEXImageStandard pic = null;
 			try
 				{
-				if(pic_ != null)
-					pic_.Dispose();
-				pic_ = new IXNEBEX.IXNEBEXImageStandard();
-				pic_.LoadPictureFromFile( ixnebexFileListBox1.FileNameAndPath, IXNEBEX.ixnebexImgFormat.thbifAutoDetect );
+				pic = new IXNEBEX.IXNEBEXImageStandard();
+				pic.LoadPictureFromFile( ixnebexFileListBox1.FileNameAndPath, IXNEBEX.ixnebexImgFormat.thbifAutoDetect );
 
-				IXNEBEX.IXNEBEXViewLayer layer1 = pic_.InterfaceITHBViewLayer;
+				IXNEBEX.IXNEBEXViewLayer layer1 = pic.InterfaceITHBViewLayer;
 				layer1.Name = "Layer0";
 
 				ixnebexView1.Layers.ClearAndAdd( layer1 );
+				if(pic_ != null)
+					pic_.Dispose();
+				pic_ = pic;
 				ixnebexView1.Zoom.Fit();
 				ixnebexView1.Redraw();
 				}
 			catch (Exception ex)
 				{
+				if(pic != null && pic != pic_)
+					pic.Dispose();
 				MessageBox.Show( "Can't load file '" + ixnebexFileListBox1.FileNameAndPath + "'! " + ex.Message );
 				}
 			}

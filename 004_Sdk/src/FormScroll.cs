@@ -633,8 +633,16 @@ namespace FenneRo
 		/// </summary>
 		private void butScrollTo_Click(object sender, System.EventArgs e)
 			{
-			int posX = int.Parse( tbScrollToX.Text );
-			int posY = int.Parse( tbScrollToY.Text );
+			int posX, posY;
+			try
+				{
+				posX = int.Parse( tbScrollToX.Text );
+				posY = int.Parse( tbScrollToY.Text );
+				}
+			catch (Exception)
+				{
+				return;
+				}
 
 			ixnebexView1.Scroll.ToWorldPos( posX, posY );
 			ixnebexView1.Redraw();

@@ -62,7 +62,7 @@ namespace FenneRo
 		public static string LoadFile(string fileName)
 		{		
 			string text;
-			FileStream fs = new FileStream(fileName, FileMode.Open);
+			FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 			try
 			{
 				StreamReader sw = new StreamReader(fs);

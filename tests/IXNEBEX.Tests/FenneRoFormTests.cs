@@ -101,6 +101,18 @@ namespace IXNEBEX.Tests
 		}
 
 		[Fact]
+		public void ScrollToTakesNumbersAndPassesOverOtherText()
+		{
+			With(() => new FormScroll(Gdi), form =>
+			{
+				AssertLayers(form, "Layer0");
+				Click(form, "butScrollTo");
+				Ctl<TextBox>(form, "tbScrollToX").Text = "";
+				Click(form, "butScrollTo");
+			});
+		}
+
+		[Fact]
 		public void PositionHandsPositionStretchAndAspectOver()
 		{
 			With(() => new FormPosition(Gdi), form =>

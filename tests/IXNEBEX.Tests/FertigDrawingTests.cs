@@ -100,6 +100,9 @@ namespace IXNEBEX.Tests
 			s = RoundTrip(geoms[0], true).Style;
 			Assert.Equal(7, s.Id);
 			Assert.Null(s.Pen);
+			// a font in pixels keeps its size
+			style.Font = new Font(FontFamily.GenericSansSerif, 16, FontStyle.Regular, GraphicsUnit.Pixel);
+			Assert.Equal(style.Font.SizeInPoints, RoundTrip(geoms[0], false).Style.Font.SizeInPoints);
 
 			// "typeNumber|data" strings as callers store them
 			string[] strings = { "1|3;4", "2|3;4", "8|label|5;6", "3|0;0|10;20", "4|0;0|5;5|10;0", "5|1;2;3;4", "6|0;0|10;0|10;10|0;0", "7|1;2;3;4" };
@@ -154,6 +157,14 @@ namespace IXNEBEX.Tests
 				Assert.Equal(new[] { Color.Black.ToArgb(), Color.Blue.ToArgb() }, new[] { style.Pen.Color.ToArgb(), ((SolidBrush)style.Brush).Color.ToArgb() });
 				Assert.Same(symbol, point.Style.Image);
 			}
+			// with no normal symbol the highlighted one is not kept; a geometry with no style is drawn highlighted too
+			point.Style.Image = null;
+			using (Bitmap bmp = White(100, 100))
+			using (Graphics g = Graphics.FromImage(bmp)) {
+				point.Draw(g, new Rectangle(0, 0, 100, 100), mapping, true, false, null, false);
+				new RectangleGeometry(1, 1, 5, 5).Draw(g, new Rectangle(0, 0, 100, 100), mapping, true, false, null, false);
+			}
+			Assert.Null(point.Style.Image);
 
 			// a text lies on the side of its point given by its position
 			GeometryStyle textStyle = new GeometryStyle() { Pen = new Pen(Color.Black, 1), Brush = new SolidBrush(Color.Black), Font = new Font(FontFamily.GenericSansSerif, 14) };
@@ -198,6 +209,14 @@ namespace IXNEBEX.Tests
 				Assert.Equal("(0,0,39,40)", rc.ToString());
 				Assert.Equal(new[] { Color.Blue.ToArgb(), sentinel.ToArgb() }, new[] { bmp.GetPixel(39, 20).ToArgb(), bmp.GetPixel(0, 0).ToArgb() });
 
+				// an edge on the right side only
+				g.Clear(sentinel);
+				rc = new CRect(0, 0, 40, 40);
+				new Border(ixnebexEdge.ixnebexEdgeSunken, Color.Black, 0, false, false, ixnebexBorderSides.Right).DrawBorder(g, ref rc);
+				Assert.Equal("(0,0,38,40)", rc.ToString());
+				Assert.Equal(new[] { sentinel.ToArgb(), sentinel.ToArgb() }, new[] { bmp.GetPixel(0, 20).ToArgb(), bmp.GetPixel(20, 0).ToArgb() });
+				Assert.NotEqual(sentinel.ToArgb(), bmp.GetPixel(39, 20).ToArgb());
+
 				g.Clear(sentinel);
 				rc = new CRect(0, 0, 40, 40);
 				new Border(ixnebexEdge.ixnebexEdgeSunken, Color.Green, 3, false, false, ixnebexBorderSides.All).DrawBorder(g, ref rc);
@@ -205,6 +224,10 @@ namespace IXNEBEX.Tests
 				Assert.Equal(new[] { Color.Green.ToArgb(), Color.Green.ToArgb(), sentinel.ToArgb() },
 					new[] { bmp.GetPixel(1, 20).ToArgb(), bmp.GetPixel(38, 38).ToArgb(), bmp.GetPixel(20, 20).ToArgb() });
 			}
+
+			// a gradient point with an unnamed colour keeps it through its string
+			PointCol point = new PointCol(new Point(10, 20), Color.FromArgb(16, 32, 48));
+			Assert.Equal(Color.FromArgb(16, 32, 48).ToArgb(), PointCol.FromString(point.ToString()).Col.ToArgb());
 
 			GradientDrawer gradient = new GradientDrawer() { Style = ixnebexGradient.ixnebexGradientSimple, ColFrom = Color.Blue, ColTo = Color.Yellow };
 			foreach (bool horizontal in new[] { true, false }) {

@@ -653,9 +653,7 @@ namespace FenneRo
 		/// </summary>
 		private void scrollZoom_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
 			{
-			double val = (double)scrollZoom.Value;
-
-			ixnebexView1.Zoom.Factor = val;
+			ixnebexView1.Zoom.Factor = scrollZoom.Value;
 			UpdateZoomFactor();
 			ixnebexView1.Redraw();
 			}

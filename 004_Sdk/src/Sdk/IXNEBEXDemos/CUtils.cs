@@ -18,9 +18,7 @@ namespace FenneRo
 	{
 		public static string GetApplicationDir()
 		{
-			Assembly executingAssembly;
-			executingAssembly = Assembly.GetExecutingAssembly();
-			return Path.GetDirectoryName(executingAssembly.Location) + Path.DirectorySeparatorChar;
+			return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
 		}
 
 		public static string GetPictureDir()
@@ -57,7 +55,7 @@ namespace FenneRo
 		}
 
 		//***********************************************************************
-		// LoadFromFile
+		// LoadFile
 		//***********************************************************************
 		public static string LoadFile(string fileName)
 		{		
@@ -65,9 +63,9 @@ namespace FenneRo
 			FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 			try
 			{
-				StreamReader sw = new StreamReader(fs);
-				text = sw.ReadToEnd();
-				sw.Close();
+				StreamReader sr = new StreamReader(fs);
+				text = sr.ReadToEnd();
+				sr.Close();
 			}
 			finally
 			{

@@ -432,9 +432,9 @@ namespace FenneRo
 				// Load image into a background
 				IXNEBEX.IXNEBEXImageStandard pic = new IXNEBEX.IXNEBEXImageStandard();
 				pic.LoadPictureFromFile(ixnebexFileListBox1.FileNameAndPath, IXNEBEX.ixnebexImgFormat.thbifAutoDetect);
-				IXNEBEX.IXNEBEXViewLayer panel = pic.InterfaceITHBViewLayer;
-				panel.Name = "Image";
-				ixnebexView1.Layers.ClearAndAdd(panel);
+				IXNEBEX.IXNEBEXViewLayer layer = pic.InterfaceITHBViewLayer;
+				layer.Name = "Image";
+				ixnebexView1.Layers.ClearAndAdd(layer);
 
 				// Add the vector layer on top again
 				ixnebexView1.Layers.Add(vec_.InterfaceITHBViewLayer);

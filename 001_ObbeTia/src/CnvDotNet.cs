@@ -12,29 +12,21 @@ namespace IXNEBEX
 		
 		private static  int MAP_PIX_TO_LOGTWIPS(int pix, int nPixelsPerInch)
 		{
-			int log = 0;
-			log = (int)(((long)TWIPS_PER_INCH * pix)/nPixelsPerInch);
-			return log;
+			return (int)(((long)TWIPS_PER_INCH * pix)/nPixelsPerInch);
 		}
 		private static  int MAP_LOGTWIPS_TO_PIX(int twips, int nPixelsPerInch)
 		{
-			int pix = 0;
-			pix = (int)(((long)nPixelsPerInch * twips) / (long)TWIPS_PER_INCH);
-			return pix;
+			return (int)(((long)nPixelsPerInch * twips) / (long)TWIPS_PER_INCH);
 		}
 
 
 		private static  int MAP_PIX_TO_LOGHIM(int pix, int nPixelsPerInch)
 		{
-			int log = 0;
-			log = (int)(((long)HIMETRIC_PER_INCH * pix)/nPixelsPerInch);
-			return log;
+			return (int)(((long)HIMETRIC_PER_INCH * pix)/nPixelsPerInch);
 		}
 		private static  int MAP_LOGHIM_TO_PIX(int hm, int nPixelsPerInch)
 		{
-			int pix = 0;
-			pix = (int)(((long)nPixelsPerInch * hm) / (long)HIMETRIC_PER_INCH);
-			return pix;
+			return (int)(((long)nPixelsPerInch * hm) / (long)HIMETRIC_PER_INCH);
 		}
 
 		public static System.Drawing.Size HiMetricToPixel(System.Drawing.Size hm)
@@ -252,28 +244,28 @@ namespace IXNEBEX
 			System.Drawing.Graphics dc)
 		{
 			double dFactor;
-			GrapicsUnitBaseUnit bu;
+			GraphicsUnitBaseUnit bu;
 			IXNEBEX.CRect ret = rc;
 			if(GetGraphicsUnitDetails(gu, out dFactor, out bu) == true)
 			{
 				int x, y, cx, cy;
 				x = (int)(ret.Left * dFactor);
 				y = (int)(ret.Top * dFactor);
-				if (bu == GrapicsUnitBaseUnit.Himetric)
+				if (bu == GraphicsUnitBaseUnit.Himetric)
 				{
 					CnvDotNet.HiMetricToPixelInt(false, dc, 0, 0, ref x, ref y);
 				}
-				else if (bu == GrapicsUnitBaseUnit.Inch)
+				else if (bu == GraphicsUnitBaseUnit.Inch)
 				{
 					CnvDotNet.TwipsToPixelInt(false, dc, 0, 0, ref x, ref y);
 				}
 				cx = (int)(ret.Width * dFactor);
 				cy = (int)(ret.Height * dFactor);
-				if (bu == GrapicsUnitBaseUnit.Himetric)
+				if (bu == GraphicsUnitBaseUnit.Himetric)
 				{
 					CnvDotNet.HiMetricToPixelInt(false, dc, 0, 0, ref cx, ref cy);
 				}
-				else if (bu == GrapicsUnitBaseUnit.Inch)
+				else if (bu == GraphicsUnitBaseUnit.Inch)
 				{
 					CnvDotNet.TwipsToPixelInt(false, dc, 0, 0, ref cx, ref cy);
 				}
@@ -285,79 +277,79 @@ namespace IXNEBEX
 			return ret;
 		}
 
-		enum GrapicsUnitBaseUnit
+		enum GraphicsUnitBaseUnit
 		{
 			None,
 			Pixel,
 			Inch,
 			Himetric
 		};
-		static bool GetGraphicsUnitDetails(IXNEBEXGraphicsUnitType gu, out double dFactor, out GrapicsUnitBaseUnit bu)
+		static bool GetGraphicsUnitDetails(IXNEBEXGraphicsUnitType gu, out double dFactor, out GraphicsUnitBaseUnit bu)
 		{
 			bool bRet = true;
             dFactor = 1;
-			bu = GrapicsUnitBaseUnit.None;
+			bu = GraphicsUnitBaseUnit.None;
 			switch (gu.Value)
 			{
 				case ixnebexGraphicsUnitEnum.Display:
 					// 1 display = 1/75 inch = 1440/75 twips = 19.2
 					dFactor = 19.200000000000003;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Point:
 					// 1 point = 1/72 inch = 1440/72 twips
 					dFactor = 20;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Document:
 					// 1 document unit = 1/300 inch = 1440/300 twips = 4.8
 					dFactor = 4.800000000000001;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Inch:
 					// 1 inch = 1440 twips
-					dFactor = 1440;
-					bu = GrapicsUnitBaseUnit.Inch;
+					dFactor = TWIPS_PER_INCH;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Millimeter:
 					// 1 millimeter = 100 himetrics
 					dFactor = 100;
-					bu = GrapicsUnitBaseUnit.Himetric;
+					bu = GraphicsUnitBaseUnit.Himetric;
 					break;
 				case ixnebexGraphicsUnitEnum.Pixel:
 					dFactor = 1;
-					bu = GrapicsUnitBaseUnit.Pixel;
+					bu = GraphicsUnitBaseUnit.Pixel;
 					break;
 				case ixnebexGraphicsUnitEnum.World:
 					dFactor = 1;
-					bu = GrapicsUnitBaseUnit.None;
+					bu = GraphicsUnitBaseUnit.None;
 					bRet = false;
 					break;
 				//Specifies the unit of measure for the given print device.
 				case ixnebexGraphicsUnitEnum.PrinterDisplay:
 					// 1 printerdisplay = 1/100 inch = (1440/100) twips = 14.4
 					dFactor = 14.4;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.HundredthsOfAMillimeter:
 					// 1 hundredthsofamillimeter = 1  himetric
 					dFactor = 1;
-					bu = GrapicsUnitBaseUnit.Himetric;
+					bu = GraphicsUnitBaseUnit.Himetric;
 					break;
 				case ixnebexGraphicsUnitEnum.TenthsOfAMillimeter:
 					// 1 tenthsofamillimeter = 10 himetrics
 					dFactor = 10;
-					bu = GrapicsUnitBaseUnit.Himetric;
+					bu = GraphicsUnitBaseUnit.Himetric;
 					break;
 				case ixnebexGraphicsUnitEnum.ThousandthsOfAnInch:
 					// 1 thousandthsofaninch = 1/1000 inch = (1440 / 1000) twips = 1.44
 					dFactor = 1.44;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Twips:
 					// 1 twips = 1 logtwips
 					dFactor = 1;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				default:
 					bRet = false;
@@ -379,9 +371,7 @@ namespace IXNEBEX
 			{
 				if (dc == null)
 				{
-                    IntPtr hdc = new IntPtr();
-                    hdc = IntPtr.Zero;
-					System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(hdc);
+					System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(IntPtr.Zero);
 					nPixelsPerInchX = (int)g.DpiX;
 					nPixelsPerInchY = (int)g.DpiY;
                     g.Dispose();

@@ -14,33 +14,22 @@ namespace IXNEBEX.DrawingUtilities
 
 		private static int MAP_PIX_TO_LOGTWIPS(int pix,int nPixelsPerInch)
 		{
-			int nReturn = 0;
-			nReturn = (int)((long)TWIPS_PER_INCH*(long)pix / (long)nPixelsPerInch);
-
-			return nReturn;
+			return (int)((long)TWIPS_PER_INCH*(long)pix / (long)nPixelsPerInch);
 		}
 
 		private static int MAP_LOGTWIPS_TO_PIX(int twips,int nPixelsPerInch)
 		{
-			int nReturn = 0;
-			nReturn = (int)((long)nPixelsPerInch * (long)twips / (long)TWIPS_PER_INCH);
-
-			return nReturn;
+			return (int)((long)nPixelsPerInch * (long)twips / (long)TWIPS_PER_INCH);
 		}
 
 		private static int MAP_PIX_TO_LOGHIM(int pix,int nPixelsPerInch)
 		{
-			int nReturn = 0;
-			nReturn = (int)((long)HIMETRIC_PER_INCH*(long)pix / (long)nPixelsPerInch);
-			return nReturn;
+			return (int)((long)HIMETRIC_PER_INCH*(long)pix / (long)nPixelsPerInch);
 		}
 
 		private static int MAP_LOGHIM_TO_PIX(int hm,int nPixelsPerInch)
 		{
-			int nReturn = 0;
-			nReturn = (int)((long)nPixelsPerInch*(long)hm / (long)HIMETRIC_PER_INCH);
-
-			return nReturn;
+			return (int)((long)nPixelsPerInch*(long)hm / (long)HIMETRIC_PER_INCH);
 		}
 
 		public static Size HiMetricToPixel(Size hm)
@@ -294,7 +283,7 @@ namespace IXNEBEX.DrawingUtilities
 		public static CRect GraphicsUnitToPixel(CRect rc, IXNEBEXGraphicsUnitType gu,Graphics dc)
 		{
 			double dFactor=0.0;
-			GrapicsUnitBaseUnit bu=GrapicsUnitBaseUnit.None;
+			GraphicsUnitBaseUnit bu=GraphicsUnitBaseUnit.None;
 			CRect rcRet = rc;
 
 			if (GetGraphicsUnitDetails(gu, out dFactor, out bu) == true)
@@ -302,11 +291,11 @@ namespace IXNEBEX.DrawingUtilities
 				int x = (int)(rcRet.Left*dFactor);
 				int y = (int)(rcRet.Top*dFactor);
 
-				if (bu == GrapicsUnitBaseUnit.Himetric)
+				if (bu == GraphicsUnitBaseUnit.Himetric)
 				{
 					HiMetricToPixelInt(false,dc,0,0,ref x,ref y);
 				}
-				else if (bu == GrapicsUnitBaseUnit.Inch)
+				else if (bu == GraphicsUnitBaseUnit.Inch)
 				{
 					TwipsToPixelInt(false,dc,0,0,ref x,ref y);
 				}
@@ -314,11 +303,11 @@ namespace IXNEBEX.DrawingUtilities
 				int width = (int)(rcRet.Width*dFactor);
 				int height = (int)(rcRet.Height*dFactor);
 
-				if (bu == GrapicsUnitBaseUnit.Himetric)
+				if (bu == GraphicsUnitBaseUnit.Himetric)
 				{
 					HiMetricToPixelInt(false,dc,0,0,ref width,ref height);
 				}
-				else if (bu == GrapicsUnitBaseUnit.Inch)
+				else if (bu == GraphicsUnitBaseUnit.Inch)
 				{
 					TwipsToPixelInt(false,dc,0,0,ref width,ref height);
 				}
@@ -332,61 +321,61 @@ namespace IXNEBEX.DrawingUtilities
 			return rcRet;
 		}
 
-		private static bool GetGraphicsUnitDetails(IXNEBEXGraphicsUnitType gu,out double dFactor,out GrapicsUnitBaseUnit bu)
+		private static bool GetGraphicsUnitDetails(IXNEBEXGraphicsUnitType gu,out double dFactor,out GraphicsUnitBaseUnit bu)
 		{
 			bool bRet = true;
 			dFactor = 1.0;
-			bu = GrapicsUnitBaseUnit.None;
+			bu = GraphicsUnitBaseUnit.None;
 			switch(gu.Value)
 			{
 				case ixnebexGraphicsUnitEnum.Display:
 					dFactor = 19.200000000000003;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Point:
 					dFactor = 20.0;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Document:
 					dFactor = 4.800000000000001;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Inch:
 					dFactor = (double)TWIPS_PER_INCH;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Millimeter:
 					dFactor = 100.0;
-					bu = GrapicsUnitBaseUnit.Himetric;
+					bu = GraphicsUnitBaseUnit.Himetric;
 					break;
 				case ixnebexGraphicsUnitEnum.Pixel:
 					dFactor = 1.0;
-					bu = GrapicsUnitBaseUnit.Pixel;
+					bu = GraphicsUnitBaseUnit.Pixel;
 					break;
 				case ixnebexGraphicsUnitEnum.World:
 					dFactor = 1.0;
-					bu = GrapicsUnitBaseUnit.None;
+					bu = GraphicsUnitBaseUnit.None;
 					bRet = false;
 					break;
 				case ixnebexGraphicsUnitEnum.PrinterDisplay:
 					dFactor = 14.4;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.HundredthsOfAMillimeter:
 					dFactor = 1.0;
-					bu = GrapicsUnitBaseUnit.Himetric;
+					bu = GraphicsUnitBaseUnit.Himetric;
 					break;
 				case ixnebexGraphicsUnitEnum.TenthsOfAMillimeter:
 					dFactor = 10.0;
-					bu = GrapicsUnitBaseUnit.Himetric;
+					bu = GraphicsUnitBaseUnit.Himetric;
 					break;
 				case ixnebexGraphicsUnitEnum.ThousandthsOfAnInch:
 					dFactor = 1.44;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				case ixnebexGraphicsUnitEnum.Twips:
 					dFactor = 1.0;
-					bu = GrapicsUnitBaseUnit.Inch;
+					bu = GraphicsUnitBaseUnit.Inch;
 					break;
 				default:
 					bRet = false;
@@ -407,10 +396,7 @@ namespace IXNEBEX.DrawingUtilities
 			{
 				if (dc == null)
 				{
-					IntPtr ip;
-		    
-					ip = (System.IntPtr)0;
-					Graphics dc2 = Graphics.FromHwnd(ip);
+					Graphics dc2 = Graphics.FromHwnd(IntPtr.Zero);
 					nPixelsPerInchX = (int)dc2.DpiX;
 					nPixelsPerInchY = (int)dc2.DpiY;
 					dc2.Dispose();
@@ -423,7 +409,7 @@ namespace IXNEBEX.DrawingUtilities
 			}
 		}
 
-		private enum GrapicsUnitBaseUnit
+		private enum GraphicsUnitBaseUnit
 		{
 			None,
 			Pixel,
@@ -507,9 +493,7 @@ namespace IXNEBEX.DrawingUtilities
 		public static Rectangle MeasureString(Graphics dc, string text, Font font)
 		{
 			SizeF size = dc.MeasureString(text, font, 9999);
-			Rectangle rectangle = new Rectangle(0, 0, (int)size.Width, (int)size.Height);
-
-			return rectangle;
+			return new Rectangle(0, 0, (int)size.Width, (int)size.Height);
 		}
 	}
 }

@@ -68,7 +68,7 @@ public class IXNEBEXVectorSymbol:IDisposable
 			if(hmod_ == IntPtr.Zero)
 				throw new IXNEBEXVectorSymbolException("Dll '" + strDll_TVECSYM_ + "' not found!");
 			
-			string sFile = CTHBCSUtils.GetModuleFileName(hmod_).ToString();
+			string sFile = CTHBCSUtils.GetModuleFileName(hmod_);
 			string ver = "5.0.5.";
 			
 			FileVersionInfo info = FileVersionInfo.GetVersionInfo(sFile);
@@ -165,7 +165,7 @@ public IXNEBEXVectorSymbol(nint obj)
 	// Throws an exception when hr signals an error
 	unsafe public void SC(int hr)
 	{
-		if(hr != (int)0)
+		if(hr != 0)
 		{
 			Marshal.ThrowExceptionForHR(hr);
 			throw new IXNEBEXVectorSymbolException(GetError());

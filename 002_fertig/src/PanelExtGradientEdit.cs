@@ -45,8 +45,8 @@ namespace IXNEBEX.IXNEBEXImage
 					Pen pendraw = new Pen(System.Drawing.Color.Black, 2);
 					SolidBrush brush = new SolidBrush(gradient.GetColorPoint(col,row));
 					Point pnt = gradient.GetPositionPoint(col,row);
-					int x = (int)rc.Left + pnt.X * (int)rc.Width/100;
-					int y = (int)rc.Top  + pnt.Y * (int)rc.Height/100;
+					int x = rc.Left + pnt.X * rc.Width/100;
+					int y = rc.Top  + pnt.Y * rc.Height/100;
 					g.FillEllipse(brush, x-10, y-10, 20,20);
 					g.DrawEllipse(pendraw, x-10, y-10, 20,20);
 					pendraw.Dispose();
@@ -71,8 +71,8 @@ namespace IXNEBEX.IXNEBEXImage
 					// pos of gradient point
 					Point pnt = gradient.GetPositionPoint(col,row);
 					// pos of gradient point on dc
-					int x = (int)rc.Left + pnt.X * (int)rc.Width/100;
-					int y = (int)rc.Top  + pnt.Y * (int)rc.Height/100;
+					int x = rc.Left + pnt.X * rc.Width/100;
+					int y = rc.Top  + pnt.Y * rc.Height/100;
 					if( ptClient.X > x - 10 && ptClient.X < x + 10 && 
 						ptClient.Y > y - 10 && ptClient.Y < y + 10 )
 					{
@@ -117,8 +117,8 @@ namespace IXNEBEX.IXNEBEXImage
 					// pos of gradient point
 					Point pnt = gradient.GetPositionPoint(col,row);
 					// pos of gradient point on dc
-					int x = (int)rc.Left + pnt.X * (int)rc.Width/100;
-					int y = (int)rc.Top  + pnt.Y * (int)rc.Height/100;
+					int x = rc.Left + pnt.X * rc.Width/100;
+					int y = rc.Top  + pnt.Y * rc.Height/100;
 
 					if( ptClient.X > x - 10 && ptClient.X < x + 10 && 
 						ptClient.Y > y - 10 && ptClient.Y < y + 10 )

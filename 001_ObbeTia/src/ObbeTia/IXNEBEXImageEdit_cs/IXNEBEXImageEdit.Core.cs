@@ -134,7 +134,7 @@ namespace IXNEBEX
 		// Throws an exception when hr signals an error
 		public void SC(int hr)
 		{
-			if(hr != (int)0)
+			if(hr != 0)
 			{
 				Marshal.ThrowExceptionForHR(hr);
 				throw new IXNEBEXImageEditException(GetError());

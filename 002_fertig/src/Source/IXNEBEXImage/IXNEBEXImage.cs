@@ -354,7 +354,7 @@ namespace IXNEBEX.IXNEBEXImage
 		public PointCol this [int index] 
 		{
 			get {
-				return ((PointCol) ar[index]);
+				return ar[index];
 			}
 			set {
 				ar[index] = value;

@@ -119,8 +119,8 @@ namespace IXNEBEX.IXNEBEXImage
             m_siPSDragChangeSizeOldPos.Width = ptX;
             m_siPSDragChangeSizeOldPos.Height = ptY;
 
-            m_siPSChangeSizeStart.Width = (int)pt.X;
-            m_siPSChangeSizeStart.Height = (int)pt.Y;
+            m_siPSChangeSizeStart.Width = pt.X;
+            m_siPSChangeSizeStart.Height = pt.Y;
             m_dPSChangeSizeStartScrollPosX = img.scrollZoom.m_dScrollPosX - img.scrollZoom.ScrollMinX();
             m_dPSChangeSizeStartScrollPosY = img.scrollZoom.m_dScrollPosY - img.scrollZoom.ScrollMinY();
 
@@ -235,15 +235,15 @@ namespace IXNEBEX.IXNEBEXImage
 
             if (yPos < rcRect.Top) { yPos = rcRect.Top; }
             if (yPos >= rcRect.Bottom) { yPos = rcRect.Bottom; }
-            double zpy = (double)img.scrollZoom.m_siScreen.Height / (double)img.scrollZoom.NeededDrawHeight();
-            double zpx = (double)img.scrollZoom.m_siScreen.Width / (double)img.scrollZoom.NeededDrawWidth();
+            double zpy = (double)img.scrollZoom.m_siScreen.Height / img.scrollZoom.NeededDrawHeight();
+            double zpx = (double)img.scrollZoom.m_siScreen.Width / img.scrollZoom.NeededDrawWidth();
 
             nVisWidth = (int)((rcRect.Width) * zpx);
             nVisHeight = (int)((rcRect.Height) * zpy);
 
             // umwandeln in scroll-koords.
-            double dFacX = (double)img.scrollZoom.NeededDrawWidth() / (double)rcRect.Width;
-            double dFacY = (double)img.scrollZoom.NeededDrawHeight() / (double)rcRect.Height;
+            double dFacX = img.scrollZoom.NeededDrawWidth() / (double)rcRect.Width;
+            double dFacY = img.scrollZoom.NeededDrawHeight() / (double)rcRect.Height;
 
             int xOfs = xPos - rcRect.Left;
             int yOfs = yPos - rcRect.Top;

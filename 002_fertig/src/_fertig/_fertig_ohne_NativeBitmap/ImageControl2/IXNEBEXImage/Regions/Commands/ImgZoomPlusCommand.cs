@@ -41,8 +41,8 @@ namespace IXNEBEX.IXNEBEXImage
             CRect rcRect = digi.RcImageSpace;
 
             // Bestimme den Punkt als Offset zum Mittelpunkt des Controls
-            int xOfs = ((int)xPos - rcRect.Left) - rcRect.Width / 2;
-            int yOfs = ((int)yPos - rcRect.Top) - rcRect.Height / 2;
+            int xOfs = (xPos - rcRect.Left) - rcRect.Width / 2;
+            int yOfs = (yPos - rcRect.Top) - rcRect.Height / 2;
 
             // Rechne die neue ScrollPos aus ...
             double dScrollPosX = Img.scrollZoom.m_dScrollPosX + xOfs;

@@ -78,7 +78,7 @@ namespace IXNEBEX.IXNEBEXImage
 			if(width == 0)
 			{
 				// "standard" border using the Win32-API
-				bool doIt	= false;
+				bool skip3DBorder	= false;
 				System.Windows.Forms.Border3DSide side = (sides == ixnebexBorderSides.All) ? System.Windows.Forms.Border3DSide.All : 0;
 				if((sides & ixnebexBorderSides.Left) != 0)
 					side |= System.Windows.Forms.Border3DSide.Left;
@@ -106,13 +106,13 @@ namespace IXNEBEX.IXNEBEXImage
 						st = System.Windows.Forms.Border3DStyle.Sunken;
 						break;
 					case ixnebexEdge.ixnebexEdgeNone:
-						doIt = true;
+						skip3DBorder = true;
 						break;
 					default:
-						doIt = true;
+						skip3DBorder = true;
 						break;
 				} 
-				if(doIt == false)
+				if(skip3DBorder == false)
 				{
 					// draw the border
 					System.Windows.Forms.ControlPaint.DrawBorder3D(dc,rc.ToRectangle(),st,side);

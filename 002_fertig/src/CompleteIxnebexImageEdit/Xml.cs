@@ -87,7 +87,7 @@ namespace IXNEBEX {
 		public static Font DeserializeFont(string tagname, XmlTextReader xreader) {
 			xreader.ReadStartElement(tagname);
 			string fontfamily = ReadStringElement("FontFamily", xreader);
-			GraphicsUnit unit = (GraphicsUnit)ReadIntElement("Unit", xreader);
+			ReadIntElement("Unit", xreader);
 			FontStyle fstyle = (FontStyle)ReadIntElement("Style", xreader);
 			float sizeInPoints = ReadFloatElement("SizeInPoints", xreader);
 			

@@ -25,7 +25,7 @@ namespace IXNEBEX.IXNEBEXImage {
 		public override void LineCreated() {
 			base.LineCreated();
 			if(lineDigitizer.IsGeometryOk()) {
-				// Raise NewRegion event with current obliview
+				// Raise NewRegion event with current geometry
 				System.Collections.ArrayList pts = lineDigitizer.DetachPoints();
 				LineGeometry geom = new LineGeometry(pts);
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(geom));

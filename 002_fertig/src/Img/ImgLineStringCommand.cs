@@ -26,7 +26,7 @@ namespace IXNEBEX.IXNEBEXImage {
 		public override void LineStringCreated() {
 			base.LineStringCreated();
 			if(lineStringDigitizer.IsGeometryOk()) {
-				// Raise NewRegion event with current obliview
+				// Raise NewRegion event with current geometry
 				System.Collections.ArrayList pts = lineStringDigitizer.DetachPoints();
 				LineStringGeometry geom = new LineStringGeometry(pts);
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(geom));

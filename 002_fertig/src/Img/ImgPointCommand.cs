@@ -23,7 +23,7 @@ namespace IXNEBEX.IXNEBEXImage {
 		public override void PointCreated() {
 			base.PointCreated();
 			if(pointDigitizer.IsGeometryOk()) {
-				// Raise NewRegion event with current obliview
+				// Raise NewRegion event with current geometry
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(new PointGeometry(pointDigitizer.DetachPoints())));
 				Img.OnNewRegion(e);
 				//Redraw regions

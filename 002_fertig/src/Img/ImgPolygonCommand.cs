@@ -25,7 +25,7 @@ namespace IXNEBEX.IXNEBEXImage {
 		public override void PolygonCreated() {
 			base.PolygonCreated();
 			if(polygonDigitizer.IsGeometryOk()) {
-				// Raise NewRegion event with current obliview
+				// Raise NewRegion event with current geometry
 				System.Collections.ArrayList pts = polygonDigitizer.DetachPoints();
 				PolygonGeometry geom = new PolygonGeometry(pts);
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(geom));

@@ -26,7 +26,7 @@ namespace IXNEBEX.IXNEBEXImage {
 		public override void TextCreated() {
 			base.TextCreated();
 			if(textDigitizer.IsGeometryOk()) {
-				// Raise NewRegion event with current obliview
+				// Raise NewRegion event with current geometry
 				System.Collections.ArrayList pts = textDigitizer.DetachPoints();
 				TextGeometry geom = new TextGeometry(pts);
 				NewRegionEventArgs e = new NewRegionEventArgs(new Region(geom));

@@ -228,13 +228,13 @@ namespace IXNEBEX.Geometry
             int x;
             int y;
             CPointd[] pts = ToPoints();
-            Point[] pair = new Point[pts.Length];
+            Point[] screenPts = new Point[pts.Length];
             for (int i = 0; i < pts.Length; i++) {
                 CPointd pt = pts[i];
                 mapping.WorldToScreen(pt.X, pt.Y, out x, out y);
-                pair[i] = new Point(x,y);
+                screenPts[i] = new Point(x,y);
             }
-            return pair;
+            return screenPts;
         }
 
     }

@@ -456,7 +456,7 @@ namespace IXNEBEX.IXNEBEXImage
 
 		    Point[] points3;
 
-			Color[] dummy;
+			Color[] surroundColors;
 
 		    for (j = 0; j < rows - 1; j++)
 		    {
@@ -488,13 +488,13 @@ namespace IXNEBEX.IXNEBEXImage
 						pgbrush.CenterPoint = points3[0];
 						pgbrush.CenterColor = this.points[i +   j*cols].Col;
 						
-						dummy = new Color[4];
-						dummy[0] = this.points[i +  j*cols].Col;
-						dummy[1] = this.points[i+1	+ j*cols].Col;
-						dummy[2] = this.points[i +1 + (j+1)*cols].Col;
-						dummy[3] = this.points[i   + (j+1)*cols].Col;
+						surroundColors = new Color[4];
+						surroundColors[0] = this.points[i +  j*cols].Col;
+						surroundColors[1] = this.points[i+1	+ j*cols].Col;
+						surroundColors[2] = this.points[i +1 + (j+1)*cols].Col;
+						surroundColors[3] = this.points[i   + (j+1)*cols].Col;
 
-						pgbrush.SurroundColors = dummy;
+						pgbrush.SurroundColors = surroundColors;
 
 						dc.FillRectangle(pgbrush, rc.ToRectangle());
 

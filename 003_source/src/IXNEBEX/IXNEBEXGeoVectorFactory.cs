@@ -188,8 +188,7 @@ namespace IXNEBEX
 			}
 			System.IntPtr pRetVal;
 			SC(CreateIXNEBEXGeoVector(fpCreateIXNEBEXGeoVector, obj, CTHBCSUtils.TOITHBUtilsFactorySp(spIXNEBEXUtilsFactory), CTHBCSUtils.TOITHBImageFactorySp(spIXNEBEXImageFactory), CTHBCSUtils.TOITHBVectorFactorySp(spIXNEBEXVectorFactory), CTHBCSUtils.TOITHBViewFactorySp(spIXNEBEXViewFactory), out pRetVal));
-			IXNEBEXGeoVector p2 = CTHBCSUtils.TOITHBGeoVector(pRetVal);
-			return p2;
+			return CTHBCSUtils.TOITHBGeoVector(pRetVal);
 		}
 	};
 }

@@ -272,11 +272,7 @@ namespace IXNEBEX
         {
             get
             {
-            	System.String transVar;
-
-                transVar = this.GetType().Assembly.FullName;
-
-                return transVar;
+                return this.GetType().Assembly.FullName;
 
             }
         }

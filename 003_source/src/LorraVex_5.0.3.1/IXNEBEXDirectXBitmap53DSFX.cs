@@ -231,7 +231,7 @@ namespace IXNEBEX {
             bool obval;
             SC(GetHasData(fpGetHasData, obj, out obval));
             
-            return (bool) obval;
+            return obval;
         }
         public IXNEBEXObject GetInterfaceITHBObject() {
             if (fpGetInterfaceITHBObject == 0)
@@ -250,7 +250,7 @@ namespace IXNEBEX {
             int obval;
             SC(GetRAMSize(fpGetRAMSize, obj, out obval));
             
-            return (int) obval;
+            return obval;
         }
         public int GetVideoRAMSize() {
             if (fpGetVideoRAMSize == 0)
@@ -259,7 +259,7 @@ namespace IXNEBEX {
             int obval;
             SC(GetVideoRAMSize(fpGetVideoRAMSize, obj, out obval));
             
-            return (int) obval;
+            return obval;
         }
         public void SetWorldToFloatConversionOffset(IXNEBEXPointd newVal) {
             if (fpSetWorldToFloatConversionOffset == 0)
@@ -292,7 +292,7 @@ namespace IXNEBEX {
             double obval;
             SC(GetZoomFactor(fpGetZoomFactor, obj, out obval));
             
-            return (double) obval;
+            return obval;
         }
 
 

@@ -267,7 +267,7 @@ namespace IXNEBEX
 		/// <returns></returns>
 		public System.IntPtr GetPtr()
 		{
-			return (System.IntPtr) obj;
+			return obj;
 		}
 
         [Description("returns the full qualified assembly name")]
@@ -282,7 +282,7 @@ namespace IXNEBEX
 		#endregion	
 
 		#region Property-Access-Methods
-		#region raw932 API
+		#region raw property API
 		public void SetAutoScaleDown(bool newVal)
 		{
 			if(fpSetAutoScaleDown == 0) 
@@ -303,7 +303,7 @@ namespace IXNEBEX
 		}
 		#endregion
 
-		#region raw917 API
+		#region raw method API
 		public void ScaleDown(int nMinIntensityLevel, int nMaxIntensityLevel)
 		{
 			if(fpScaleDown == 0) 
@@ -330,7 +330,7 @@ namespace IXNEBEX
 		}
 		#endregion
 
-		#region migrated raw932 API
+		#region migrated property API
 		/// <summary>
 		/// By default you will get 8 bit per sample imagedata when loading
 		/// image files. Setting this flag to False retains the 16bit per sample data

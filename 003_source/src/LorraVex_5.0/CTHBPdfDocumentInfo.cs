@@ -312,7 +312,7 @@ namespace IXNEBEX
 		/// <returns></returns>
 		public System.IntPtr GetPtr()
 		{
-			return (System.IntPtr) obj;
+			return obj;
 		}
 
         [Description("returns the full qualified assembly name")]
@@ -327,7 +327,7 @@ namespace IXNEBEX
 		#endregion	
 
 		#region Property-Access-Methods
-		#region raw932 API
+		#region raw property API
 		public void SetCreationDate(String newVal)
 		{
 			if(fpSetCreationDate == 0) 
@@ -482,7 +482,7 @@ namespace IXNEBEX
 		}
 		#endregion
 
-		#region migrated raw932 API
+		#region migrated property API
 		/// <summary>
 		/// returns or sets the CreationDate of the PdfDocument.
 		/// Pdf dates have the format yyyymmddHHMMSS.

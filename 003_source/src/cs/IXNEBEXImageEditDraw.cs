@@ -135,11 +135,11 @@ namespace IXNEBEX
 
     static int GetProc( string entrypoint )
     {
-      int hmod = CTHBCSUtils.GetProcAddress( hmod_, entrypoint );
-      if (hmod == 0)  {
+      int proc = CTHBCSUtils.GetProcAddress( hmod_, entrypoint );
+      if (proc == 0)  {
         throw( new IXNEBEXImageEditDrawException( "Function '" + entrypoint + "' not found in Dll '" + strDll_TIMEDRAW_ + "'! Errornumber: " + System.Runtime.InteropServices.Marshal.GetLastWin32Error().ToString() ) );
       }
-      return hmod;
+      return proc;
     }
     static string staticerror = string.Empty;
     #endregion

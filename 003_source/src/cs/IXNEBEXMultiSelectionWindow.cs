@@ -140,11 +140,11 @@ namespace IXNEBEX
 
     static int GetProc( string entrypoint )
     {
-      int hmod = CTHBCSUtils.GetProcAddress( hmod_, entrypoint );
-      if (hmod == 0)  {
+      int proc = CTHBCSUtils.GetProcAddress( hmod_, entrypoint );
+      if (proc == 0)  {
         throw( new IXNEBEXMultiSelectionWindowException( "Function '" + entrypoint + "' not found in Dll '" + strDll_TVIEWMSW_ + "'! Errornumber: " + System.Runtime.InteropServices.Marshal.GetLastWin32Error().ToString() ) );
       }
-      return hmod;
+      return proc;
     }
     static string staticerror = string.Empty;
     #endregion

@@ -377,8 +377,7 @@ namespace IXNEBEX
         if (fpGetInterfaceITHBControl == 0) fpGetInterfaceITHBControl = GetProc("TUTILSBUT_GetInterfaceITHBControl");
         IntPtr pRetVal;
         SC(GetInterfaceITHBControl(fpGetInterfaceITHBControl, obj, out pRetVal));
-        IXNEBEXControl utf8RetVal = CTHBCSUtils.TOITHBControl(pRetVal);
-        return utf8RetVal;
+        return CTHBCSUtils.TOITHBControl(pRetVal);
       }//InterfaceITHBControl
        //passthrough
       /// <summary>Returns the property InterfaceITHBObject</summary>
@@ -388,8 +387,7 @@ namespace IXNEBEX
         if (fpGetInterfaceITHBObject == 0) fpGetInterfaceITHBObject = GetProc("TUTILSBUT_GetInterfaceITHBObject");
         IntPtr pRetVal;
         SC(GetInterfaceITHBObject(fpGetInterfaceITHBObject, obj, out pRetVal));
-        IXNEBEXObject utf8RetVal = CTHBCSUtils.TOITHBObject(pRetVal);
-        return utf8RetVal;
+        return CTHBCSUtils.TOITHBObject(pRetVal);
       }//InterfaceITHBObject
        //passthrough
       /// <summary>Returns the property KeepAspect</summary>
@@ -425,8 +423,7 @@ namespace IXNEBEX
         if (fpGetPicDisabled == 0) fpGetPicDisabled = GetProc("TUTILSBUT_GetPicDisabled");
         IntPtr pRetVal;
         SC(GetPicDisabled(fpGetPicDisabled, obj, out pRetVal));
-        IXNEBEXImageStandard utf8RetVal = CTHBCSUtils.TOITHBImageStandard(pRetVal);
-        return utf8RetVal;
+        return CTHBCSUtils.TOITHBImageStandard(pRetVal);
       }//PicDisabled
        //passthrough
       /// <summary>Assign the mouse over state picture for the button face</summary>
@@ -444,8 +441,7 @@ namespace IXNEBEX
         if (fpGetPicOver == 0) fpGetPicOver = GetProc("TUTILSBUT_GetPicOver");
         IntPtr pRetVal;
         SC(GetPicOver(fpGetPicOver, obj, out pRetVal));
-        IXNEBEXImageStandard utf8RetVal = CTHBCSUtils.TOITHBImageStandard(pRetVal);
-        return utf8RetVal;
+        return CTHBCSUtils.TOITHBImageStandard(pRetVal);
       }//PicOver
        //passthrough
       /// <summary>Assign the pressed state picture for the button face</summary>
@@ -463,8 +459,7 @@ namespace IXNEBEX
         if (fpGetPicPressed == 0) fpGetPicPressed = GetProc("TUTILSBUT_GetPicPressed");
         IntPtr pRetVal;
         SC(GetPicPressed(fpGetPicPressed, obj, out pRetVal));
-        IXNEBEXImageStandard utf8RetVal = CTHBCSUtils.TOITHBImageStandard(pRetVal);
-        return utf8RetVal;
+        return CTHBCSUtils.TOITHBImageStandard(pRetVal);
       }//PicPressed
        //passthrough
       /// <summary>Assign the default picture for the button face</summary>
@@ -482,8 +477,7 @@ namespace IXNEBEX
         if (fpGetPicStandard == 0) fpGetPicStandard = GetProc("TUTILSBUT_GetPicStandard");
         IntPtr pRetVal;
         SC(GetPicStandard(fpGetPicStandard, obj, out pRetVal));
-        IXNEBEXImageStandard utf8RetVal = CTHBCSUtils.TOITHBImageStandard(pRetVal);
-        return utf8RetVal;
+        return CTHBCSUtils.TOITHBImageStandard(pRetVal);
       }//PicStandard
        //passthrough
       /// <summary>Returns the property PositionPic</summary>

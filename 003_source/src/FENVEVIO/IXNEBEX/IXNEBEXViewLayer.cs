@@ -243,10 +243,10 @@ namespace IXNEBEX
 
 		public static void FreeStaticResources()
 		{
-			if (hmod_ != (int)0)
+			if (hmod_ != 0)
 			{
 				IXNEBEX.CTHBCSUtils.FreeLibrary(hmod_);
-				hmod_ = (int)0;
+				hmod_ = 0;
 			}
 		}
 
@@ -348,8 +348,7 @@ namespace IXNEBEX
 		if (fpGetInterfaceITHBObject==0) { fpGetInterfaceITHBObject = GetProc("TVIEWLAY_GetInterfaceITHBObject"); }
 		System.IntPtr pRetVal;
 		SC(GetInterfaceITHBObject(fpGetInterfaceITHBObject,  obj, out pRetVal));
-		IXNEBEXObject parm1 = IXNEBEX.CTHBCSUtils.TOITHBObject(pRetVal);
-			return parm1;
+		return IXNEBEX.CTHBCSUtils.TOITHBObject(pRetVal);
 		}
 
 		public void SetIsDirty(bool newVal)
@@ -378,8 +377,7 @@ namespace IXNEBEX
 		if (fpGetJobQueue==0) { fpGetJobQueue = GetProc("TVIEWLAY_GetJobQueue"); }
 		System.IntPtr pRetVal;
 		SC(GetJobQueue(fpGetJobQueue,  obj, out pRetVal));
-		IXNEBEXJobQueue parm2 = IXNEBEX.CTHBCSUtils.TOITHBJobQueue(pRetVal);
-			return parm2;
+		return IXNEBEX.CTHBCSUtils.TOITHBJobQueue(pRetVal);
 		}
 
 		public bool GetLocateable()
@@ -457,8 +455,7 @@ namespace IXNEBEX
 		if (fpGetName==0) { fpGetName = GetProc("TVIEWLAY_GetName"); }
 		System.IntPtr pRetVal;
 		SC(GetName(fpGetName, obj, out pRetVal));
-		string parm3 = IXNEBEXDllHelpers.CreateString(pRetVal);
-			return parm3;
+		return IXNEBEXDllHelpers.CreateString(pRetVal);
 		}
 
 		public void SetName(string newVal)
@@ -551,8 +548,7 @@ namespace IXNEBEX
 		if (fpGetWorldCoordinates==0) { fpGetWorldCoordinates = GetProc("TVIEWLAY_GetWorldCoordinates"); }
 		System.IntPtr pRetVal;
 		SC(GetWorldCoordinates(fpGetWorldCoordinates,  obj, out pRetVal));
-		IXNEBEXRectd parm4 = IXNEBEX.CTHBCSUtils.CRectdToIXNEBEXRectd(pRetVal);
-			return parm4;
+		return IXNEBEX.CTHBCSUtils.CRectdToIXNEBEXRectd(pRetVal);
 		}
 
         #endregion

@@ -557,7 +557,7 @@ namespace IXNEBEX
 				fpGetDirectXRenderType = GetProc("TGEOVEC_GetDirectXRenderType");
 			ixnebexDirectXRenderType pRetVal;
 			SC(GetDirectXRenderType(fpGetDirectXRenderType, obj, out pRetVal));
-			return (ixnebexDirectXRenderType)pRetVal;
+			return pRetVal;
 		}
 
 		/// <summary>

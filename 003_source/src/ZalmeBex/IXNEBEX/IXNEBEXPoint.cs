@@ -184,9 +184,7 @@ public class IXNEBEXPoint : IDisposable {
         if (IsStatusOk == true) {
             byte[] lpsErr = new byte[1024];
             IXNEBEXPoint.GetError(fpGetError, obj, lpsErr);
-            string strPtr;
-            strPtr = (System.Text.Encoding.Default.GetString(lpsErr));
-            return strPtr;
+            return System.Text.Encoding.Default.GetString(lpsErr);
         } else {
             return "Error occured after disposing!";
         }

@@ -460,10 +460,10 @@ namespace IXNEBEX
         thbifPSD,           // Adobe photoshop bitmaps
         thbifPDF,           // Acrobat PDF
         thbifPBM,           // Portable Bitmap
-        thbifPGM,           // Portable Graycale
+        thbifPGM,           // Portable Graymap
         thbifPPM,           // Portable Pixelmap
         thbifGIF,           // Compuserve Graphics
-        thbifWBMP,          // Wireleess Bitmap
+        thbifWBMP,          // Wireless Bitmap
         thbifDCX,           // Multipage FAX Intel format
         thbifFAX,           // Group 3 & Group 4 FAX Format
         thbifMagART,        // Old PFS Artist format
@@ -510,14 +510,14 @@ namespace IXNEBEX
         thbifMagPFA,        // Postscript Type 1 font (ASCII)
         thbifMagPFB,        // Postscript Type 1 font (binary)
         thbifMagPICON,      // Personal Access Manager Icon
-        thbifMagPICT,       // Apple Macinotsh QuickDraw
+        thbifMagPICT,       // Apple Macintosh QuickDraw
         thbifMagPIX,        // Alias/Wavefront RLE image format
         thbifMagPS,         // Level I PostScript
         thbifMagPS2,        // Level II PostScript
         thbifMagPS3,        // Level III PostScript
         thbifMagPTIF,       // Pyramid encoded TIFF
         thbifMagPWP,        // Seattle Film Works
-        thbifMagRAD,        // Raydance IMG
+        thbifMagRAD,        // Radiance image
         thbifMagRGB,        // Raw red, green, and blue bytes
         thbifMagRGBA,       // Raw red, green, blue, and alpha bytes
         thbifMagRLA,        // Alias/Wavefront image

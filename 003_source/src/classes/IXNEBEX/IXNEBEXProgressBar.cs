@@ -133,11 +133,11 @@ namespace IXNEBEX {
      }
      
      private static int GetProc(string entrypoint) {
-       int hr = CTHBCSUtils.GetProcAddress(hmod_, entrypoint);
-       if(hr == 0) {
+       int proc = CTHBCSUtils.GetProcAddress(hmod_, entrypoint);
+       if(proc == 0) {
          throw new IXNEBEXProgressBarException("Function '" + entrypoint + "' not found in Dll '" + strDll_TUTILSPB_ + "'! Errornumber: " + Marshal.GetLastWin32Error());
        }
-       return hr;
+       return proc;
      }
      
      public static void FreeStaticResources() {

@@ -121,11 +121,11 @@ namespace IXNEBEX {
      }
      
      private static int GetProc(string entrypoint) {
-       int hr = CTHBCSUtils.GetProcAddress(hmod_, entrypoint);
-       if(hr == 0) {
+       int proc = CTHBCSUtils.GetProcAddress(hmod_, entrypoint);
+       if(proc == 0) {
          throw new IXNEBEXSizeException("Function '" + entrypoint + "' not found in Dll '" + strDll_TUTILSI_ + "'! Errornumber: " + Marshal.GetLastWin32Error());
        }
-       return hr;
+       return proc;
      }
      
      public static void FreeStaticResources() {

@@ -493,8 +493,7 @@ namespace IXNEBEX
                obj,
                out pRetVal
                ));
-            IXNEBEXProgressBar ob111 = CTHBCSUtils.TOITHBProgressBar(pRetVal);
-            return ob111;
+            return CTHBCSUtils.TOITHBProgressBar(pRetVal);
         }
 
         public void SetScrollBars(
@@ -538,8 +537,7 @@ namespace IXNEBEX
                obj,
                out pRetVal
                ));
-            IXNEBEXImageList ob155 = CTHBCSUtils.TOITHBImageList(pRetVal);
-            return ob155;
+            return CTHBCSUtils.TOITHBImageList(pRetVal);
         }
 
         public void SetSkinImageList(
@@ -582,8 +580,7 @@ namespace IXNEBEX
                obj,
                out pRetVal
                ));
-            IXNEBEXImageListDX ob188 = CTHBCSUtils.TOITHBImageListDX(pRetVal);
-            return ob188;
+            return CTHBCSUtils.TOITHBImageListDX(pRetVal);
         }
 
         [System.ComponentModel.Description("returns or sets if the user interface is enabled ")]

@@ -316,7 +316,7 @@ catch(Exception e)
 		
 
 						
-			SC( SetBackColorOn( fpSetBackColorOn, obj, (bool) newVal ) );
+			SC( SetBackColorOn( fpSetBackColorOn, obj, newVal ) );
 		
 
 		}
@@ -446,7 +446,7 @@ catch(Exception e)
 		
 
 										
-			SC( RenderAligned( fpRenderAligned, obj, CTHBCSUtils.TOITHBDirectXSessionSp(spDx), thbguDestRect, CTHBCSUtils.IXNEBEXRectToCRect(rcDst), (bool) KeepAspect, Position, Stretch) );
+			SC( RenderAligned( fpRenderAligned, obj, CTHBCSUtils.TOITHBDirectXSessionSp(spDx), thbguDestRect, CTHBCSUtils.IXNEBEXRectToCRect(rcDst), KeepAspect, Position, Stretch) );
 		
 
 		}
@@ -460,7 +460,7 @@ catch(Exception e)
 		
 
 													
-			SC( RenderAlignedWithClipping( fpRenderAlignedWithClipping, obj, CTHBCSUtils.TOITHBDirectXSessionSp(spDx), thbguDestRect, CTHBCSUtils.IXNEBEXRectToCRect(rcDst), (bool) KeepAspect, Position, Stretch, CTHBCSUtils.TOITHBClipRegionHierarchySp(spClip)) );
+			SC( RenderAlignedWithClipping( fpRenderAlignedWithClipping, obj, CTHBCSUtils.TOITHBDirectXSessionSp(spDx), thbguDestRect, CTHBCSUtils.IXNEBEXRectToCRect(rcDst), KeepAspect, Position, Stretch, CTHBCSUtils.TOITHBClipRegionHierarchySp(spClip)) );
 		
 
 		}

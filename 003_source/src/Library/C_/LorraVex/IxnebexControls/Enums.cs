@@ -147,7 +147,7 @@ namespace IXNEBEX
  
 	public enum ixnebexTIFFGroup4
 	{
-		// Flags to pass to TIFFSet Field to specify the original data format
+		// Flags to pass to TIFFSetField to specify the original data format
 		// coming into the driver. You might want to use this if your software supports both group 3 and 4.
  
 		ixnebexTIFFGroup4None = 0,

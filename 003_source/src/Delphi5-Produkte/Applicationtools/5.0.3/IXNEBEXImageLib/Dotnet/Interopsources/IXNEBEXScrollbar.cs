@@ -271,15 +271,15 @@ public class IXNEBEXScrollbar: IDisposable
 				throw new IXNEBEXScrollbarException("Dll '" + strDll_TUTILSB_ + "' not found!");
 			}
             string dllName = CTHBCSUtils.GetModuleFileName( new IntPtr(hmod_) );
-            string star = "5.0.3.";
+            string strRequiredVersion = "5.0.3.";
             FileVersionInfo version = FileVersionInfo.GetVersionInfo(dllName);
             if(version == null)
             {
                 throw new Exception("Can't retrieve fileversion of dll '" + dllName + "'!");
             }
-            if(!version.FileVersion.StartsWith( star ))
+            if(!version.FileVersion.StartsWith( strRequiredVersion ))
             {
-                throw new Exception("Require version '" + star + "' of dll '" + dllName + "'!");
+                throw new Exception("Require version '" + strRequiredVersion + "' of dll '" + dllName + "'!");
             }
 		
 			fpCreateCTHBScrollbar = GetProc("TUTILSB_CreateCTHBScrollbar");

@@ -219,7 +219,7 @@ def main(listfile, out_c, out_mod):
             return 'void'
         return ctype(dict(type=t, name='return', mods=[], attrs=''))
 
-    # 003 style: extern called with the fp variable
+    # DllImport style: extern called with the fp variable
     for cls, fn, var, path, pos, nargs in calls:
         decls = externs.get(cls, {}).get(fn)
         if not decls:
